@@ -2120,4 +2120,9 @@ public partial class DRCarInit : MonoBehaviour {
             DRCarManager.addCar(car);
         }
     }
+
+	/// <summary>
+	/// This is an empty hook that does no work.
+	/// </summary>
+	public virtual void  Main (){}
 }

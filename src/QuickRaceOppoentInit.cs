@@ -534,6 +534,6 @@ public class QuickRaceOppoentInit : MonoBehaviour
     QuickRaceOppoent.addOppoent(8,2,41,5,5,4,3,1,5,4);
   }
 
- public override void  Main (){}
+ public virtual void  Main (){}
 	
 }

@@ -1121,7 +1121,7 @@ public class Vehicle : MonoBehaviour {
         gearRatios[6] = car.gear7;
         gearRatios[7] = car.gear8;
         gearNumber = car.gearNumber;
-        finalGearRatio = car.finalGearRatio;
+        finalGearRatio = car.finalRatio;
         weight = realCar.weight;
         fgrip = realCar.grip;
         engineInertia = car.engineInertia;
