@@ -79,6 +79,8 @@ public class GameInfo
         mine = mineCar ;
         bonuscoins = co ;
         bounscash = ca ;
+        action = new UnityScript.Lang.Array();
+        time = new UnityScript.Lang.Array();
     }
 
     /// <summary>
@@ -133,8 +135,8 @@ public class GameInfo
     }
 
     /// <summary>
-    /// mine and opponent must be non-null, and action and time must be set (only this constructor
-    /// sets them) before this is called.
+    /// mine and opponent must be non-null; a race without a recorded run writes empty action and
+    /// time lists.
     /// </summary>
     public virtual string toJson() 
     {

@@ -57,7 +57,6 @@ namespace UnityEngine
 		{
 			RequestLevel(name);
 			LoadPending();
-			DestroyQueued();
 		}
 
 		static void LoadPending()
@@ -68,6 +67,7 @@ namespace UnityEngine
 				root.DestroyNow();
 			loadedLevel = index;
 			levels[index].build();
+			DestroyQueued();
 			foreach (var mb in Behaviours(false))
 				Send(mb, "OnLevelWasLoaded", index, true);
 			if (pendingOperation != null)
@@ -112,10 +112,7 @@ namespace UnityEngine
 				Call(mb, "OnGUI");
 			DestroyQueued();
 			if (pendingLevel >= 0)
-			{
 				LoadPending();
-				DestroyQueued();
-			}
 			Input.EndFrame();
 			GUI.EndFrame();
 		}

@@ -176,7 +176,7 @@ namespace UnityEngine
 			if (!activeInHierarchy)
 				return;
 			foreach (var mb in components.OfType<MonoBehaviour>().ToList())
-				Engine.Call(mb, method, value, hasValue);
+				Engine.Send(mb, method, value, hasValue);
 		}
 
 		public void BroadcastMessage(string method)
