@@ -42,9 +42,7 @@ public static class Program
 				Console.WriteLine("host: " + e.Message);
 			}
 		}
-		if (Engine.quit)
-			foreach (var mb in Object.FindObjectsOfType(typeof(MonoBehaviour)).Cast<MonoBehaviour>())
-				Engine.Send(mb, "OnApplicationQuit");
+		Engine.Exit();
 		Console.WriteLine("host: exceptions " + Engine.exceptions);
 		return 0;
 	}
@@ -141,7 +139,7 @@ public static class Program
 	}
 
 	static Type Type(string name) => new[] { typeof(GameController).Assembly, typeof(Object).Assembly }
-		.Select(a => a.GetType(name)).First(t => t != null);
+		.Select(a => a.GetType(name) ?? a.GetType("UnityEngine." + name)).First(t => t != null);
 
 	static Component Active(string type) => (Component)Object.FindObjectsOfType(Type(type)).FirstOrDefault()
 		?? throw new Exception("no active " + type);
@@ -160,6 +158,11 @@ public static class Program
 	static object Call(string typeName, string method, string[] args)
 	{
 		Type type = Type(typeName);
+		if (method == "new")
+		{
+			ConstructorInfo c = type.GetConstructors().First(x => x.GetParameters().Length == args.Length);
+			return c.Invoke(c.GetParameters().Select((p, i) => Convert(args[i], p.ParameterType)).ToArray());
+		}
 		MethodInfo m = type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
 			.First(x => x.Name == method && x.GetParameters().Length == args.Length);
 		object self = m.IsStatic ? null : Active(typeName);
@@ -195,6 +198,8 @@ public static class Program
 				UISlider s => "value " + s.sliderValue.ToString("0.###"),
 				UICheckbox b => "checked " + b.isChecked,
 				UITexture t => "texture " + (t.mainTexture != null ? t.mainTexture.name : "none"),
+				UIButton _ => "button",
+				UIImageButton _ => "button",
 				_ => null,
 			};
 			if (value != null)

@@ -75,6 +75,15 @@ namespace UnityEngine
 			pendingOperation = null;
 		}
 
+		/// <summary>The application ends: scripts hear OnApplicationQuit and the preferences are
+		/// written, as the engine does on quitting.</summary>
+		public static void Exit()
+		{
+			foreach (var mb in Behaviours(true))
+				Send(mb, "OnApplicationQuit");
+			PlayerPrefs.Save();
+		}
+
 		/// <summary>Builds a prefab: its objects are kept out of the scene and never run.</summary>
 		public static GameObject Prefab(string name, Action<GameObject> build)
 		{
@@ -96,20 +105,24 @@ namespace UnityEngine
 			frame++;
 			Time.time += Time.deltaTime;
 			foreach (var mb in Behaviours(false).Where(b => !b.started))
-			{
-				mb.started = true;
-				Send(mb, "Start");
-			}
+				if (Running(mb))
+				{
+					mb.started = true;
+					Send(mb, "Start");
+				}
 			foreach (var mb in Behaviours(true))
-				Call(mb, "FixedUpdate");
+				if (Running(mb))
+					Call(mb, "FixedUpdate");
 			Resume(true);
 			foreach (var mb in Behaviours(true))
-				Call(mb, "Update");
+				if (Running(mb))
+					Call(mb, "Update");
 			Resume(false);
 			foreach (var source in ActiveObjects().SelectMany(g => g.components).OfType<AudioSource>().ToList())
 				source.Tick(Time.deltaTime);
 			foreach (var mb in Behaviours(true))
-				Call(mb, "OnGUI");
+				if (Running(mb))
+					Call(mb, "OnGUI");
 			DestroyQueued();
 			if (pendingLevel >= 0)
 				LoadPending();
@@ -130,6 +143,8 @@ namespace UnityEngine
 		static List<MonoBehaviour> Behaviours(bool startedOnly) => ActiveObjects()
 			.SelectMany(g => g.components.OfType<MonoBehaviour>())
 			.Where(b => b.enabled && b.awoken && (b.started || !startedOnly)).ToList();
+
+		static bool Running(MonoBehaviour mb) => mb != null && mb.enabled && mb.gameObject.activeInHierarchy;
 
 		internal static void Walk(GameObject go, Action<GameObject> visit)
 		{
