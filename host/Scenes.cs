@@ -145,8 +145,11 @@ public static class Scenes
 		GameObject uiObject = Root("GameUI");
 		var ui = Add<GameUI>(uiObject);
 		ui.ResultScene = Child(uiObject, "ResultScene", false);
-		ui.mainPanel = Add<UIPanel>(Child(uiObject, "mainPanel", false));
-		Fill(ui);
+		ui.UIScene = Child(uiObject, "UIScene");
+		ui.ENVIRONMENT = Child(uiObject, "ENVIRONMENT");
+		ui.tapPanel = Add<UIPanel>(Child(ui.UIScene, "tapPanel"));
+		ui.mainPanel = Add<UIPanel>(Child(ui.UIScene, "mainPanel", false));
+		Fill(ui, ui.mainPanel.gameObject);
 		foreach (Component c in new Component[] { ui.redGreenLight, ui.topPanel.transform, ui.timeLabel, ui.time })
 			c.gameObject.SetActive(false);
 		GameObject debug = Root("af");

@@ -213,7 +213,7 @@ public class MultiPlayerRaceScene : MonoBehaviour {
 			float m = Convert.ToSingle(k);
 			// Times arrive in seconds and are converted to milliseconds here, like the result time
 			// below.
-			times.Push(m * 1000);
+			times.Push((int)(m * 1000));
 		} 
 				
 		GameInfo info;
