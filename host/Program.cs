@@ -111,7 +111,7 @@ public static class Program
 					go.transform.parent = GameObject.Find(w[2]).transform;
 				if (w.Length > 3)
 					go.tag = w[3];
-				go.AddComponent(Type(w[1]));
+				Scenes.Fill(go.AddComponent(Type(w[1])));
 				go.SetActive(true);
 				break;
 			case "set":
