@@ -749,8 +749,8 @@ public class Vehicle : MonoBehaviour {
 
             realCar.resetCarInfo();
             
-            // The level of the combination sets the bucket. Minimum times are indexed level-1, so
-            // the level must be between 1 and 8.
+            // The level of the combination sets the bucket. Minimum times are indexed level-1, one
+            // for each of the 11 levels LevelManager gives; the file lists levels 1 to 8.
             currentLv = LevelManager.get_level_from_xp(realCar.price);
 
 
@@ -1513,9 +1513,9 @@ public class Vehicle : MonoBehaviour {
     public void ResetMinTime()
     {
         //hard code
-        minTime = new float[8];
-        minTime2 = new float[8];
-        for (int i = 0; i < 8; i++)
+        minTime = new float[11];
+        minTime2 = new float[11];
+        for (int i = 0; i < 11; i++)
         {
             minTime[i] = 100;
             minTime2[i] = 100;
