@@ -152,13 +152,13 @@ public class DailyBonus : MonoBehaviour
 		System.DateTime t = new System.DateTime(time.Year, time.Month, time.Day, 0, 0, 0, 0);
 		
 		// The field t is 10,000,000, the number of DateTime ticks in one second, so lasttime is
-		// today's local midnight in whole seconds. The integer division truncates before
-		// Mathf.Round runs.
-		long lasttime = (long)(Mathf.Round((t.Ticks / this.t)));
+		// today's local midnight in whole seconds. The integer division stays in long, as a float
+		// holds these counts only to about an hour.
+		long lasttime = (long)((t.Ticks / this.t));
 		Debug.Log("DailyBounsData lastlogintime: " + t + " " + lasttime);
 		
 		// This is the current local time in whole seconds, on the same scale as lasttime.
-		long now = (long)(Mathf.Round((time.Ticks / this.t)));
+		long now = (long)((time.Ticks / this.t));
 		Debug.Log("DailyBounsData now: " + time + " " + now);
 		
 		int dayBonus = bonusday;
@@ -170,7 +170,7 @@ public class DailyBonus : MonoBehaviour
 			System.DateTime dayStart = new System.DateTime(lastlogintime);
 			System.DateTime st = new System.DateTime(dayStart.Year, dayStart.Month, dayStart.Day, 0, 0, 0, 0);
 			// start_day is local midnight of the last login day, in seconds.
-			start_day = (long)(Mathf.Round((st.Ticks / this.t)));
+			start_day = (long)((st.Ticks / this.t));
 			Debug.Log("DailyBounsData start_day: " + st + " " + start_day);
 			// start_day is passed as m_last_open_time, so this is a new day once now passes
 			// start_day + 86400, the next midnight.
