@@ -19,12 +19,10 @@ public static class Scenes
 	}
 
 	/// <summary>A root object, built inactive so that its fields are set before Awake.</summary>
-	static GameObject Root(string name, string tag = null)
+	static GameObject Root(string name)
 	{
 		var go = new GameObject(name);
 		go.SetActive(false);
-		if (tag != null)
-			go.tag = tag;
 		return go;
 	}
 
