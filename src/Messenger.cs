@@ -28,13 +28,15 @@ public class Messenger : MonoBehaviour {
 	
 	public virtual void Listen(string name, MonoBehaviour listener)
 	{
-		if (!listeners.ContainsKey(name))
-			listeners[name] = new List<Object>();
-		if (!listeners[name].Contains(listener))
-			listeners[name].Add(listener);
+		Listen(name, (Object)listener);
 	}
 	
 	public virtual void Listen(string name, GameObject listener)
+	{
+		Listen(name, (Object)listener);
+	}
+	
+	void Listen(string name, Object listener)
 	{
 		if (!listeners.ContainsKey(name))
 			listeners[name] = new List<Object>();
