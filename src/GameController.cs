@@ -651,7 +651,7 @@ public class GameController : MonoBehaviour
 		DRCar car = DRCarManager.getCar(carindex);
 		
 		if (car.colorNumber>1)
-			GameManager.ChangeColor(carindex, (SceneType)getNowScene() == SceneType.GARAGE ? MyCarsManager.getMyCar().color : 0);
+			GameManager.ChangeColor(carindex, (SceneType)getNowScene() == SceneType.GARAGE && MyCarsManager.getCarNumber() > 0 ? MyCarsManager.getMyCar().color : 0);
 		
 		//show car logo
 		GameObject logo = (GameObject)GameObject.FindWithTag("boothlogo");

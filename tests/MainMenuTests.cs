@@ -47,6 +47,10 @@ public class MainMenuTests
 		Assert.Contains("ProfileScene(Clone)/racewinLabel", output);
 		Assert.Contains("Dialog/dialog/title: sprite are-you-sure", output);
 		Assert.Contains("host: the game quit", output);
+		using var newPlayer = new Player();
+		string brands = newPlayer.Run("click Home1 onGarbageClick; frames 2; click Brand dealerRightPressed; frames 2; show");
+		Assert.Equal("sprite buy-your-first-car", Player.Widget(brands, "title"));
+		Assert.Equal("text \"Mini Cooper\"", Player.Widget(brands, "carname"));
 	}
 
 	[Fact]
