@@ -79,7 +79,10 @@ public static class Program
 				Frames(1);
 				break;
 			case "tap":
-				Input.Tap(new Vector2(Screen.width / 2, Screen.height / 2));
+				if (w.Length > 1)
+					GameObject.Find(w[1]).SendMessage("OnClick");
+				else
+					Input.Tap(new Vector2(Screen.width / 2, Screen.height / 2));
 				Frames(1);
 				break;
 			case "gui":

@@ -195,14 +195,36 @@ public static class Scenes
 					Fill(paint);
 					break;
 				case "UpgradeScene": Fill(Add<UpgradeScene>(root)); break;
-				case "MyCarsScene": Fill(Add<MyCarsScene>(root)); break;
+				case "MyCarsScene":
+					var cars = Fill(Add<MyCarsScene>(root));
+					Wire(cars, root.transform, (cars.c1, "onItemClick1"), (cars.c2, "onItemClick2"), (cars.c3, "onItemClick3"),
+						(cars.c4, "onItemClick4"), (cars.c5, "onItemClick5"), (cars.c6, "onItemClick6"));
+					break;
 				case "BrandScene": Fill(Add<Brand>(root)); break;
 				case "DealerScene": Fill(Add<DealerScene>(root)); break;
 				case "ProfileScene": Fill(Add<ProfileScene>(root)); break;
-				case "MultiPlayerRaceScene": Fill(Add<MultiPlayerRaceScene>(root)); break;
+				case "MultiPlayerRaceScene":
+					var multi = Fill(Add<MultiPlayerRaceScene>(root));
+					Wire(multi, Child(root, "tiers").transform, (multi.beginnerChoose, "onClickBeginner"),
+						(multi.amaterChoose, "onClickAmateur"), (multi.proChoose, "onClickPro"), (multi.bossChoose, "onClickBoss"));
+					Wire(multi, null, (multi.mileBox, "onMile"));
+					break;
 				case "SettingsScene": Fill(Add<SettingsScene>(root)); break;
 			}
 		});
+	}
+
+	/// <summary>Checkboxes as a screen's prefab wires them: a tap sends the handler to the screen;
+	/// under a group root they are one radio group.</summary>
+	static void Wire(Component screen, Transform group, params (UICheckbox box, string handler)[] boxes)
+	{
+		foreach (var (box, handler) in boxes)
+		{
+			box.eventReceiver = screen.gameObject;
+			box.functionName = handler;
+			if (group != null)
+				box.transform.parent = box.radioButtonRoot = group;
+		}
 	}
 
 	/// <summary>A car model: its body renderer takes a colour, a texture and a light cube.</summary>

@@ -154,15 +154,17 @@ public class MainMenuTests
 	{
 		using var player = new Player(Player.TwoCars.Replace("cash = 500000", "cash = 600"));
 		string output = player.Run("click Home1 onGarbageClick; click GarageScene mycars; frames 2; show; "
-			+ "click MyCarsScene onItemClick2; frames 2; click GarageScene mycars; click MyCarsScene Sell; frames 2; show; "
+			+ "tap c2; frames 2; click GarageScene mycars; frames 2; show; click MyCarsScene Sell; frames 2; show; "
 			+ "click Dialog Button2Click; frames 2; show");
 		string[] shows = output.Split("> show");
 		Assert.Equal("sprite m2", Player.Widget("> show" + shows[1], "lv2"));
 		Assert.NotNull(Player.Widget("> show" + shows[1], "sellButton"));
-		Assert.Contains("Do you really want to sell Mazda MX-5 Miata for 22568 cash.", shows[2]);
-		Assert.Contains("money: cash 23168, coins 100", shows[3]);
-		Assert.Null(Player.Widget("> show" + shows[3], "lv2"));
-		Assert.Null(Player.Widget("> show" + shows[3], "sellButton"));
+		Assert.Equal("checked True", Player.Widget("> show" + shows[2], "c2"));
+		Assert.Equal("checked False", Player.Widget("> show" + shows[2], "c1"));
+		Assert.Contains("Do you really want to sell Mazda MX-5 Miata for 22568 cash.", shows[3]);
+		Assert.Contains("money: cash 23168, coins 100", shows[4]);
+		Assert.Null(Player.Widget("> show" + shows[4], "lv2"));
+		Assert.Null(Player.Widget("> show" + shows[4], "sellButton"));
 		Assert.DoesNotContain("\"id\":2", player.Pref("mycars"));
 	}
 

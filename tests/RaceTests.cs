@@ -98,12 +98,16 @@ public class RaceTests
 		RaceServer.Run(0, Path.GetFullPath(records), stop.Token, out int port);
 		using var player = new Player(Player.TwoCars.Replace("coins = 100", "coins = 3"));
 		const string open = "click Home1 onRaceClick; click GameController onMultiplayerRaceClick; ";
-		string race = player.Run(open + "click MultiPlayerRaceScene onClickAmateur; click MultiPlayerRaceScene race; frames 8; "
+		string race = player.Run(open + "tap amaterChoose; tap mileBox; tap mileBox; show; click MultiPlayerRaceScene race; frames 8; "
 			+ "tap; click GameUI throttlePressed; frames 900", proxy: "http://127.0.0.1:" + port);
+		Assert.Single(race.Split('\n'), l => l.Contains("Choose: checked True"));
+		Assert.Equal("checked True", Player.Widget(race, "amaterChoose"));
 		Assert.Contains("multiplayer", race);
 		Assert.Matches("at [0-9.]+ executed 0", race);
 		Assert.Equal("2", player.Pref("coins"));
 		Assert.Contains("\"g\":2,\"l\":0", player.Pref("gameinfo"));
+		player.Run(open + "tap mileBox; click MultiPlayerRaceScene race; frames 3", proxy: "http://127.0.0.1:" + port);
+		Assert.DoesNotContain("\"l\":0", player.Pref("gameinfo"));
 
 		string refused = player.Run(open + "click MultiPlayerRaceScene onClickBoss; click MultiPlayerRaceScene race; frames 2; show");
 		Assert.Contains("You don't have enough coins to bet.", refused);
