@@ -14,17 +14,11 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-		string scene = "MainScene";
-		string data = "data";
-		for (int i = 0; i < args.Length; i++)
-			if (args[i] == "--data" && i + 1 < args.Length)
-				data = args[++i];
-			else
-				scene = args[i];
-		Engine.dataPath = Path.GetFullPath(data);
+		int at = Array.IndexOf(args, "--data");
+		Engine.dataPath = Path.GetFullPath(at >= 0 && at + 1 < args.Length ? args[at + 1] : "data");
 		Directory.CreateDirectory(Engine.dataPath);
 		Scenes.Register();
-		Engine.Load(scene);
+		Engine.Load("MainScene");
 		Frames(1);
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null)
@@ -95,6 +89,9 @@ public static class Program
 				break;
 			case "frames":
 				Frames(int.Parse(w[1]));
+				break;
+			case "fps":
+				Engine.frameLength = 1f / float.Parse(w[1]);
 				break;
 			case "wait":
 				Frames((int)Math.Round(float.Parse(w[1]) / Time.deltaTime));

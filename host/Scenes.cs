@@ -76,6 +76,15 @@ public static class Scenes
 		return go;
 	}
 
+	static GameObject Dialog()
+	{
+		GameObject dialogObject = Root("Dialog");
+		var dialog = Add<Dialog>(dialogObject);
+		dialog.dialog = Child(dialogObject, "dialog", false);
+		Fill(dialog, dialog.dialog);
+		return dialogObject;
+	}
+
 	static void MainScene()
 	{
 		GameObject[] managers = Managers();
@@ -107,10 +116,7 @@ public static class Scenes
 			typeof(GameController).GetField(bg).SetValue(controller, Add<UITexture>(Child(ui, bg)));
 		controller.carCamera = Add<Camera>(Root("carCamera"));
 		controller.careerCamera = Add<Camera>(Root("careerCamera"));
-		GameObject dialogObject = Root("Dialog");
-		var dialog = Add<Dialog>(dialogObject);
-		dialog.dialog = Child(dialogObject, "dialog", false);
-		Fill(dialog, dialog.dialog);
+		GameObject dialogObject = Dialog();
 		GameObject quit = Root("FlurryQuit");
 		Add<FlurryQuit>(quit);
 		Activate(managers);
@@ -160,7 +166,7 @@ public static class Scenes
 		GameObject debug = Root("af");
 		Add<af>(debug);
 		Activate(managers);
-		Activate(cars, snap, anchors, sceneObject, uiObject, debug);
+		Activate(cars, snap, anchors, sceneObject, uiObject, debug, Dialog());
 	}
 
 	static void LoadingScene()

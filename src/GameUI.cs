@@ -459,7 +459,7 @@ public class GameUI : UnityEngine.MonoBehaviour {
     this.ResultScene.active = true;
     if (this.calFps) {
       // A mean below 50 fps on the first run suggests the settings dialog.
-      float ff = this.cc / this.cf;
+      float ff = (float)this.cc / this.cf;
       if (!(ff >= 50)) {
         MessageShowDialog instance = new MessageShowDialog(DialogType.HINT_SETTINGS);
       } else {

@@ -20,13 +20,13 @@ public class VehicleInterface : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Puts the car from neutral into first; the launch is perfect (2) within 1000 rpm of the
+	/// Puts the car from neutral into first, its top gear so far; the launch is perfect (2) within 1000 rpm of the
 	/// torque peak, else good (1).
 	/// </summary>
 	public virtual void StartRace()
 	{
 		if (vehicle.gear == 0)
-			vehicle.gear = 1;
+			vehicle.gear = vehicle.topGear = 1;
 		vehicle.pstart = vehicle.IsStartPerfect();
 		if (gameObject.tag == "Player")
 			new MessageStartStates(vehicle.pstart ? 2 : 1);

@@ -21,14 +21,12 @@ public sealed class Player : IDisposable
 
 	/// <summary>Runs the host on the commands and returns what it printed; a script exception
 	/// fails the run.</summary>
-	public string Run(string commands, string scene = null, string proxy = "http://127.0.0.1:9", bool exceptionsAllowed = false)
+	public string Run(string commands, string proxy = "http://127.0.0.1:9", bool exceptionsAllowed = false)
 	{
 		var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true };
 		start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Host.dll"));
 		start.ArgumentList.Add("--data");
 		start.ArgumentList.Add(Data);
-		if (scene != null)
-			start.ArgumentList.Add(scene);
 		foreach (string name in new[] { "HTTP_PROXY", "http_proxy" })
 			start.Environment[name] = proxy;
 		start.Environment.Remove("NO_PROXY");

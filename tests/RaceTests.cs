@@ -75,10 +75,16 @@ public class RaceTests
 	[Fact]
 	public void RaceEndSavesTheStatsAndShowsTheResult()
 	{
+		using var slow = new Player(Racer);
+		string slowRun = slow.Run("scene GameScene; gui win; frames 2; fps 30; scene GameScene; tap; "
+			+ "click GameUI throttlePressed; wait 6; gui quit; frames 2; show");
+		Assert.Equal("sprite hint", Player.Widget(slowRun, "title"));
+		Assert.Contains("\"ts\":0,", slow.Pref("RaceStats"));
 		using var player = new Player(Racer);
 		string output = player.Run(Drive + "; gui quit; frames 2; show; call GameObject Find ResultScene");
 		string stats = player.Pref("RaceStats");
 		Assert.StartsWith("{\"mt\":15.157", stats);
+		Assert.Null(Player.Widget(output, "title"));
 		Assert.Contains("\"mn\":\"Mini Cooper\"", stats);
 		Assert.Contains("\"r\":2,\"ps\":3,\"ts\":3,\"pr\":0,\"suc\":0}", stats);
 		Assert.DoesNotContain("mainPanel", output.Split("> show")[4]);

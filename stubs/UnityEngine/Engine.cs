@@ -24,6 +24,8 @@ namespace UnityEngine
 		public static Func<string, Object> resources = path => null;
 		public static string dataPath = ".";
 		public static int frame;
+		/// <summary>Seconds each frame lasts (50 fps unless the host runs a slower device).</summary>
+		public static float frameLength = 0.02f;
 		public static bool quit;
 		/// <summary>Exceptions thrown by scripts so far; each is logged as the engine would.</summary>
 		public static int exceptions;

@@ -79,7 +79,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float timeScale = 1;
-		public static float deltaTime => 0.02f * timeScale;
+		public static float deltaTime => Engine.frameLength * timeScale;
 		public static float time;
 	}
 
