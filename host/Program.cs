@@ -185,8 +185,8 @@ public static class Program
 
 	static string PathOf(GameObject go) => go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
 
-	/// <summary>Active widgets with their text, sprite, value or check; the money; the chosen car;
-	/// the colours of the car bodies.</summary>
+	/// <summary>Active widgets with their text, sprite, value or check; the playing sounds; the
+	/// money; the chosen car; the colours of the car bodies.</summary>
 	static void Show()
 	{
 		foreach (var c in Object.FindObjectsOfType(typeof(Component)).Cast<Component>())
@@ -200,6 +200,7 @@ public static class Program
 				UITexture t => "texture " + (t.mainTexture != null ? t.mainTexture.name : "none"),
 				UIButton _ => "button",
 				UIImageButton _ => "button",
+				AudioSource a when a.isPlaying => "playing " + (a.clip != null ? a.clip.name : "nothing"),
 				_ => null,
 			};
 			if (value != null)

@@ -82,6 +82,9 @@ public static class Scenes
 		var dialog = Add<Dialog>(dialogObject);
 		dialog.dialog = Child(dialogObject, "dialog", false);
 		Fill(dialog, dialog.dialog);
+		dialog.text1Label.transform.parent = dialog.button1.transform;
+		dialog.text2Label.transform.parent = dialog.button2.transform;
+		dialog.text3Label.transform.parent = dialog.button3.transform;
 		return dialogObject;
 	}
 

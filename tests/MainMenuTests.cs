@@ -92,6 +92,8 @@ public class MainMenuTests
 		Assert.Contains("You are about to buy Mini Cooper for 13550 cash.", output);
 		Assert.Contains("money: cash 3450, coins 20", output);
 		Assert.Equal("sprite take-it-to-the-track", Player.Widget(output, "title"));
+		Assert.Equal("text \"RACE\"", Player.Widget(output, "text3Label"));
+		Assert.Null(Player.Widget(output, "text2Label"));
 		Assert.Equal("[{\"id\":1,\"i\":2,\"c\":-1,\"i0\":0,\"i1\":0,\"i2\":0,\"i3\":0,\"i4\":0,\"i5\":0}]", player.Pref("mycars"));
 		Assert.Equal("2", player.Pref("carid"));
 		Assert.True(player.Saved("1.png"));
@@ -196,10 +198,12 @@ public class MainMenuTests
 	public void SoundFollowsTheSavedSettings()
 	{
 		using var player = new Player("int = sound = 0; int = music = 0");
-		string output = player.Run("click Home1 onProfileClick; call PlayerPrefs SetInt sound 1; call MessageSettingsChanged new; "
-			+ "frames 3; click ProfileScene back");
+		string output = player.Run("show; click Home1 onProfileClick; call PlayerPrefs SetInt sound 1; call PlayerPrefs SetInt music 1; "
+			+ "call MessageSettingsChanged new; frames 3; click ProfileScene back; show");
 		string before = output.Substring(0, output.IndexOf("SetInt"));
 		Assert.DoesNotContain("PlayOneShot click", before);
+		Assert.DoesNotContain("playing bgm", before);
 		Assert.Contains("PlayOneShot click2", output.Substring(output.IndexOf("SetInt")));
+		Assert.Matches("SoundManager: playing bgm2?\n", output.Substring(output.IndexOf("SetInt")));
 	}
 }

@@ -49,6 +49,8 @@ public class RaceTests
 		Assert.Equal("text \"15.15\"", Player.Widget("> show" + shows[3], "time"));
 		Assert.Equal("sprite g4", Player.Widget("> show" + shows[4], "gearSprite"));
 		Assert.DoesNotContain("PlayOneShot downshift", shows[3]);
+		Assert.Contains("Cars/Player: playing", shows[2]);
+		Assert.DoesNotContain("Cars/Player: playing", shows[4]);
 	}
 
 	[Fact]
@@ -81,10 +83,11 @@ public class RaceTests
 		Assert.Equal("sprite hint", Player.Widget(slowRun, "title"));
 		Assert.Contains("\"ts\":0,", slow.Pref("RaceStats"));
 		using var player = new Player(Racer);
-		string output = player.Run(Drive + "; gui quit; frames 2; show; call GameObject Find ResultScene");
+		string output = player.Run(Drive + "; gui quit; frames 10; show; call GameObject Find ResultScene");
 		string stats = player.Pref("RaceStats");
 		Assert.StartsWith("{\"mt\":15.157", stats);
 		Assert.Null(Player.Widget(output, "title"));
+		Assert.Contains("SoundManager: playing winlose", output);
 		Assert.Contains("\"mn\":\"Mini Cooper\"", stats);
 		Assert.Contains("\"r\":2,\"ps\":3,\"ts\":3,\"pr\":0,\"suc\":0}", stats);
 		Assert.DoesNotContain("mainPanel", output.Split("> show")[4]);
