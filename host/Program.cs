@@ -2,6 +2,7 @@
 // commands (see README.md).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -111,8 +112,14 @@ public static class Program
 					go.transform.parent = GameObject.Find(w[2]).transform;
 				if (w.Length > 3)
 					go.tag = w[3];
-				Scenes.Fill(go.AddComponent(Type(w[1])));
+				foreach (Component part in w[1].Split('+').Select(name => go.AddComponent(Type(name))).ToList())
+					Scenes.Fill(part);
 				go.SetActive(true);
+				break;
+			case "get":
+				var holder = Self(Type(w[1]));
+				MemberInfo member = holder.GetType().GetMember(w[2]).First();
+				Console.WriteLine(Format(member is FieldInfo f ? f.GetValue(holder) : ((PropertyInfo)member).GetValue(holder)));
 				break;
 			case "set":
 				var component = Active(w[1]);
@@ -144,6 +151,11 @@ public static class Program
 	static Component Active(string type) => (Component)Object.FindObjectsOfType(Type(type)).FirstOrDefault()
 		?? throw new Exception("no active " + type);
 
+	/// <summary>What `call TYPE new` made last, for each plain class.</summary>
+	static readonly Dictionary<Type, object> made = new Dictionary<Type, object>();
+
+	static object Self(Type type) => typeof(Component).IsAssignableFrom(type) ? Active(type.Name) : made[type];
+
 	static object Convert(string value, Type type)
 	{
 		if (type == typeof(GameObject))
@@ -161,11 +173,11 @@ public static class Program
 		if (method == "new")
 		{
 			ConstructorInfo c = type.GetConstructors().First(x => x.GetParameters().Length == args.Length);
-			return c.Invoke(c.GetParameters().Select((p, i) => Convert(args[i], p.ParameterType)).ToArray());
+			return made[type] = c.Invoke(c.GetParameters().Select((p, i) => Convert(args[i], p.ParameterType)).ToArray());
 		}
 		MethodInfo m = type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
 			.First(x => x.Name == method && x.GetParameters().Length == args.Length);
-		object self = m.IsStatic ? null : Active(typeName);
+		object self = m.IsStatic ? null : Self(type);
 		object result = m.Invoke(self, m.GetParameters().Select((p, i) => Convert(args[i], p.ParameterType)).ToArray());
 		if (result is IEnumerator routine)
 			((MonoBehaviour)self).StartCoroutine(routine);

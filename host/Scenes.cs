@@ -36,9 +36,9 @@ public static class Scenes
 
 	static T Add<T>(GameObject go) where T : Component => (T)go.AddComponent(typeof(T));
 
-	/// <summary>Widget and game object fields left null get a child named after the field, holding
-	/// that component, as the screen's prefab would; texture fields get blank art placeholders
-	/// (ten for an array: the digits 0-9).</summary>
+	/// <summary>Widget and game object fields left null get the object's own component of that type,
+	/// or a child named after the field, holding that component, as the screen's prefab would; texture, material and clip fields get blank art
+	/// placeholders (ten textures for an array: the digits 0-9).</summary>
 	public static T Fill<T>(T screen, GameObject under = null) where T : Component
 	{
 		foreach (var f in screen.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
@@ -46,12 +46,21 @@ public static class Scenes
 			Type t = f.FieldType;
 			if (f.GetValue(screen) != null)
 				continue;
-			if (typeof(Texture).IsAssignableFrom(t))
+			if (t == typeof(Texture) || t == typeof(Texture2D))
 				f.SetValue(screen, new Texture2D(1, 1) { name = f.Name });
+			else if (t == typeof(Material))
+				f.SetValue(screen, new Material());
+			else if (t == typeof(AudioClip))
+				f.SetValue(screen, new AudioClip { name = f.Name });
 			else if (t == typeof(Texture2D[]))
 				f.SetValue(screen, Enumerable.Range(0, 10).Select(i => new Texture2D(1, 1) { name = f.Name + i }).ToArray());
 			if (t != typeof(GameObject) && !(typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(Object).Assembly))
 				continue;
+			if (t != typeof(GameObject) && t != typeof(Transform) && screen.GetComponent(t) is Component own)
+			{
+				f.SetValue(screen, own);
+				continue;
+			}
 			GameObject child = Child(under ?? screen.gameObject, f.Name);
 			f.SetValue(screen, t == typeof(GameObject) ? child : t == typeof(Transform) ? child.transform : child.AddComponent(t));
 		}
