@@ -117,9 +117,13 @@ public static class Program
 				go.SetActive(true);
 				break;
 			case "get":
-				var holder = Self(Type(w[1]));
-				MemberInfo member = holder.GetType().GetMember(w[2]).First();
-				Console.WriteLine(Format(member is FieldInfo f ? f.GetValue(holder) : ((PropertyInfo)member).GetValue(holder)));
+				object value = Self(Type(w[1]));
+				foreach (string name in w[2].Split('.'))
+				{
+					MemberInfo member = value.GetType().GetMember(name).First();
+					value = member is FieldInfo f ? f.GetValue(value) : ((PropertyInfo)member).GetValue(value);
+				}
+				Console.WriteLine(Format(value));
 				break;
 			case "set":
 				var component = Active(w[1]);
