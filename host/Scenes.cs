@@ -37,8 +37,9 @@ public static class Scenes
 	static T Add<T>(GameObject go) where T : Component => (T)go.AddComponent(typeof(T));
 
 	/// <summary>Widget and game object fields left null get the object's own component of that type,
-	/// or a child named after the field, holding that component, as the screen's prefab would; texture, material and clip fields get blank art
-	/// placeholders (ten textures for an array: the digits 0-9).</summary>
+	/// or a child named after the field, holding that component, as the screen's prefab would;
+	/// texture, material and clip fields get blank art placeholders (ten textures for an array: the
+	/// digits 0-9).</summary>
 	public static T Fill<T>(T screen, GameObject under = null) where T : Component
 	{
 		foreach (var f in screen.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))

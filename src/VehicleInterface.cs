@@ -20,8 +20,8 @@ public class VehicleInterface : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Puts the car from neutral into first, its top gear so far; the launch is perfect (2) within 1000 rpm of the
-	/// torque peak, else good (1).
+	/// Puts the car from neutral into first, its top gear so far; the launch is perfect (2) within
+	/// 1000 rpm of the torque peak, else good (1).
 	/// </summary>
 	public virtual void StartRace()
 	{
