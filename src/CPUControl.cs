@@ -170,7 +170,7 @@ public class CPUControl : MonoBehaviour
         float nowTime = time;
         time += Time.deltaTime;
         // Uses disp from the previous step and the end-of-step time, with no interpolation.
-        if (!timeToHalfMileSet && disp >= 804.732f)
+        if (!timeToHalfMileSet && disp >= 804.672f)
         {
             timeToHalfMileSet = true;
             timeToHalfMile = time;
@@ -249,11 +249,11 @@ public class CPUControl : MonoBehaviour
         prefab.transform.Translate(0, 0, ((float) (d * 4)));
         float prev_disp = disp;
         disp += d;
-        if (!timeToOneQuarterMileSet && disp >= 402.366f)
+        if (!timeToOneQuarterMileSet && disp >= 402.336f)
         {
 
             timeToOneQuarterMileSet = true;
-            float remainingDistance = 402.366f - prev_disp;
+            float remainingDistance = 402.336f - prev_disp;
             // Solves prev_v·t + ½·a·t² = remainingDistance for t, so the quarter-mile time falls
             // inside the step.
             timeToOneQuarterMile = nowTime + ((Mathf.Sqrt(prev_v * prev_v + 2 * a * remainingDistance) - prev_v) / a);

@@ -88,10 +88,10 @@ public class CarStats
         gear = gearMin;
     }
 
-    public virtual int GetGearRatio()
+    public virtual float GetGearRatio()
     {
-        // The cast truncates, e.g. 3.827 gives 3 and 0.793 gives 0. gearPos is 1-based.
-        return (int) gearRatio[gearPos - 1];
+        // gearPos is 1-based.
+        return gearRatio[gearPos - 1];
     }
 
     public virtual void SetGearPos(int gearPos)
@@ -121,13 +121,13 @@ public class CarStats
     public virtual float torque(float engineSpeed)
     {
         float fraction = 0.0f;
-        if (engineSpeed <= 300)
+        if (engineSpeed <= 300 / 60f)
         {
             return minTorque;
         }
-        else if (300 < engineSpeed && engineSpeed <= peakTorqueSpeed)
+        else if (300 / 60f < engineSpeed && engineSpeed <= peakTorqueSpeed)
         {
-            fraction = (engineSpeed - 300) / (peakTorqueSpeed - 300);
+            fraction = (engineSpeed - 300 / 60f) / (peakTorqueSpeed - 300 / 60f);
             return fraction * (peakTorque - minTorque) + minTorque;
         }
         else if (peakTorqueSpeed < engineSpeed && engineSpeed <= maxEngineSpeed)

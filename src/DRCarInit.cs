@@ -1004,7 +1004,7 @@ public partial class DRCarInit : MonoBehaviour {
             car.maxTorque = 373f;
             car.maxTorqueRPM = 5000;
             car.maxPower = 420;
-            car.maxPowerRPM = 8500;
+            car.maxPowerRPM = 8000;
             car.finalRatio = 3.126f;
             car.gearNumber = 6;
             car.gear1 = 3.29f;
@@ -1747,7 +1747,7 @@ public partial class DRCarInit : MonoBehaviour {
             // 5.14 is the highest final ratio in the catalogue. The first gear's overall reduction
             // is 3.08 × 5.14 ≈ 15.83.
             car.finalRatio = 5.14f;
-            car.gearNumber = 7;
+            car.gearNumber = 6;
             car.gear1 = 3.08f;
             car.gear2 = 2.19f;
             car.gear3 = 1.30f;
@@ -2005,12 +2005,12 @@ public partial class DRCarInit : MonoBehaviour {
             DRDefaultSettings.installUpgradeItem(car);
             car.colorNumber = 6;
             car.addColor(7734035);
-            car.addColor(0);
             car.addColor(14078414);
             car.addColor(2308734);
             car.addColor(18909);
             car.addColor(16041728);
             car.addColor(16190244);
+            car.addColor(0);
             car.shortname = "S7 Twin Turbo";
             car.displayseq = 37;
             car.realcash = 610000;

@@ -128,9 +128,9 @@ public
 	{
 		// Car index 3 gives clip 9, which loads "Sound/engine/e9"; Update restarts source1
 		// whenever it is not playing.
-		clipi = (int)soundIndex[cari] ;
+		clipi = cari;
 
-		string strFile = "Sound/engine/e" + clipi;
+		string strFile = "Sound/engine/e" + soundIndex[cari];
 		clip1 = Resources.Load(strFile) as AudioClip;
 		
 		if (source1)

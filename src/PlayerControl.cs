@@ -274,7 +274,7 @@ public class PlayerControl : MonoBehaviour
     if (!timeTo60mphSet && v >= 26.8224f)
     {timeTo60mphSet = true; timeTo60mph = time;}
     // The half-mile check reads disp before this step adds to it, so it lags by one step.
-    if ( !timeToHalfMileSet && disp >= 804.732f)
+    if ( !timeToHalfMileSet && disp >= 804.672f)
     {timeToHalfMileSet = true ; timeToHalfMile = time;}
        
     
@@ -344,12 +344,12 @@ public class PlayerControl : MonoBehaviour
     
     disp+=ddax;
     
-    // 402.366 m is a quarter mile; the crossing time is solved from dd = v0*t + a*t^2/2 inside
+    // 402.336 m is a quarter mile; the crossing time is solved from dd = v0*t + a*t^2/2 inside
     // this step, so it is finer than one step. Zero a gives a division by zero.
-    if (!timeToOneQuarterMileSet && disp >= 402.366f)
+    if (!timeToOneQuarterMileSet && disp >= 402.336f)
     {
         timeToOneQuarterMileSet = true;
-        float dd = 402.366f - dispCopy;
+        float dd = 402.336f - dispCopy;
         
         timeToOneQuarterMile = t + (Mathf.Sqrt(dv*dv + 2 * a * dd)-dv)/a;
     }

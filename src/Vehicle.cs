@@ -768,35 +768,35 @@ public class Vehicle : MonoBehaviour {
             }
             if (!hit && realCar.i1 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i1);
+                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.TURBO, realCar.i1);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i2 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i2);
+                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.INTAKE, realCar.i2);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i3 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i3);
+                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.BODY, realCar.i3);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i4 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i4);
+                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.TIRES, realCar.i4);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i5 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i5);
+                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.NITOUS, realCar.i5);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
@@ -1068,7 +1068,7 @@ public class Vehicle : MonoBehaviour {
         rpmAsync = true;
         startAsync = true;
         
-		firstLine = 402.366f;
+		firstLine = 402.336f;
         
         // In a live game, the track-length flag being true means a quarter-mile race. Otherwise,
         // and always offline, the race is half a mile.
@@ -1679,7 +1679,7 @@ public class Vehicle : MonoBehaviour {
 
             Vehicle opponent = null;
 
-            // firstLine 402.366 m is a quarter mile and the second line is double that. Which one
+            // firstLine 402.336 m is a quarter mile and the second line is double that. Which one
             // counts as the end depends on the track-length flag, or on logMile when logging.
             if (!reachFirstLine && !(s < firstLine))
             {

@@ -100,7 +100,11 @@ public class DataTests
 		Assert.Equal("test string", Data.GetTestString());
 
 		var stats = new CarStats();
-		Assert.Equal(250f, stats.torque(100f));
+		Assert.Equal(250f, stats.torque(4f));
+		Assert.Equal(392f, stats.torque(stats.peakTorqueSpeed));
+		Assert.Equal(336.6f, stats.torque(100f), 1);
+		stats.SetGearPos(6);
+		Assert.Equal(0.793f, stats.GetGearRatio());
 		Assert.Equal(0f, stats.torque(400f));
 		Assert.Equal(21.4f, stats.MaxSpeedAtGearPos(1), 1);
 	}

@@ -62,6 +62,10 @@ public class RuleTests
 		var read = new RealCar((Hashtable)MiniJSON.jsonDecode(car.toJson()));
 		Assert.Equal(car.toJson(), read.toJson());
 		Assert.Equal(car.price, read.price);
+		var rig = new GameObject("rig").AddComponent<Vehicle>();
+		rig.OfflineDebug(new RealCar(34), true);
+		Assert.Equal(6, rig.topGear);
+		Drop(rig);
 	}
 
 	[Fact]

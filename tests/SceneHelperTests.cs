@@ -19,12 +19,12 @@ public class SceneHelperTests
 	{
 		Race();
 		var sound = GameObject.Find("Player").GetComponent<EngineSound>();
-		Assert.Equal(10, sound.clipi);
+		Assert.Equal(2, sound.clipi);
 		Assert.Equal("e10", sound.source1.clip.name);
 		sound.NextSound();
-		Assert.Equal("e5", sound.clip1.name);
+		Assert.Equal("e9", sound.clip1.name);
 		sound.PrevSound();
-		Assert.Equal("e7", sound.clip1.name);
+		Assert.Equal("e10", sound.clip1.name);
 		new MessageThrottleDown();
 		Session.Frames(30);
 		Assert.InRange(sound.pitch1, 0.5f, 1f);
