@@ -201,7 +201,7 @@ public class GameController : MonoBehaviour
 		}
 		
 		if(index > 0){
-			for (int i = index; i<SceneStack.length; i++)
+			for (int i = SceneStack.length; i > index; i--)
 				SceneStack.Pop();
 		}		
 		

@@ -33,13 +33,12 @@ public class GameInfo
     public GameInfo(int g  , MILETYPE m , RealCar oppCar , RealCar mineCar , int driverskill , int ca , int co  )
     {
 		
-        // Both of the first two tests compare against MILE_QUARTER, so miles ends up 0 for
-        // MILE_QUARTER and 2 for every other MILETYPE.
+        // miles is 0 for MILE_QUARTER, 1 for MILE_HALF and 2 for every other MILETYPE.
         if(MILETYPE.MILE_QUARTER == m)
         {
             miles = 0 ;
         }
-        else if(MILETYPE.MILE_QUARTER == m)
+        else if(MILETYPE.MILE_HALF == m)
         {
             miles = 1 ;
         }
@@ -84,7 +83,7 @@ public class GameInfo
     }
 
     /// <summary>
-    /// Here a g of 4 also falls through to 0, and m of 0 gives miles 0 while any other m gives 2.
+    /// Here m of 0 gives miles 0, 1 gives 1 and any other m gives 2.
     /// </summary>
     public GameInfo (int g  , int m , RealCar oppCar , RealCar mineCar , int driverskill , UnityScript.Lang.Array a , UnityScript.Lang.Array t , int start , int re , int ca , int co )
     {
@@ -93,7 +92,7 @@ public class GameInfo
         {
             miles = 0 ;
         }
-        else if(0 == m)
+        else if(1 == m)
         {
             miles = 1 ;
         }
@@ -117,6 +116,10 @@ public class GameInfo
         else if(3 == g)
         {
             gametype = 3 ;
+        }
+        else if(4 == g)
+        {
+            gametype = 4 ;
         }
         else
         {

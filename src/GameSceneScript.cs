@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Text;
 using Boo.Lang.Runtime;
 using UnityEngine;
@@ -219,7 +220,7 @@ public class GameSceneScript : MonoBehaviour
         }
 
         // The JSON is built by hand, so every key must stay comma-separated and car names are
-        // quoted without escaping. StringBuilder appends floats using the current culture.
+        // quoted without escaping. Floats are written with the invariant culture's decimal point.
         StringBuilder stats = new StringBuilder();
         stats.Append("{");
         stats.Append("\"mt\":");
@@ -227,7 +228,7 @@ public class GameSceneScript : MonoBehaviour
         // for a loss. This decides the outcome regardless of the actual run.
         if (msg.cheat && msg.cheatwin)
         {
-            stats.Append(0.01f);
+            stats.Append(0.01f.ToString(CultureInfo.InvariantCulture));
         }
         else if (msg.cheat && !msg.cheatwin)
         {
@@ -235,7 +236,7 @@ public class GameSceneScript : MonoBehaviour
         }
         else
         {
-            stats.Append(playerV.GetFinishTime());
+            stats.Append(playerV.GetFinishTime().ToString(CultureInfo.InvariantCulture));
         }
         stats.Append(",");
         stats.Append("\"ot\":");
@@ -244,11 +245,11 @@ public class GameSceneScript : MonoBehaviour
             // The recorded opponent time is scaled by 0.001, so 12500 becomes 12.5, the same unit
             // GetFinishTime reports in single-player.
             float opponentTime = RuntimeServices.UnboxSingle(gameinfo["re"]);
-            stats.Append(opponentTime * 0.001f);
+            stats.Append((opponentTime * 0.001f).ToString(CultureInfo.InvariantCulture));
         }
         else
         {
-            stats.Append(oppV.GetFinishTime());
+            stats.Append(oppV.GetFinishTime().ToString(CultureInfo.InvariantCulture));
         }
         stats.Append(",");
         stats.Append("\"mn\":");
@@ -258,19 +259,19 @@ public class GameSceneScript : MonoBehaviour
         stats.Append("\"" + oppCar.car.shortname + "\"");
         stats.Append(",");
         stats.Append("\"v\":");
-        stats.Append(playerV.topSpeed);
+        stats.Append(playerV.topSpeed.ToString(CultureInfo.InvariantCulture));
         stats.Append(",");
         stats.Append("\"t60\":");
-        stats.Append(playerV.reach60mphTime);
+        stats.Append(playerV.reach60mphTime.ToString(CultureInfo.InvariantCulture));
         stats.Append(",");
         stats.Append("\"t100\":");
-        stats.Append(playerV.reach100mphTime);
+        stats.Append(playerV.reach100mphTime.ToString(CultureInfo.InvariantCulture));
         stats.Append(",");
         stats.Append("\"t14\":");
-        stats.Append(playerV.reachFirstLineTime);
+        stats.Append(playerV.reachFirstLineTime.ToString(CultureInfo.InvariantCulture));
         stats.Append(",");
         stats.Append("\"t12\":");
-        stats.Append(playerV.reachSecondLineTime);
+        stats.Append(playerV.reachSecondLineTime.ToString(CultureInfo.InvariantCulture));
         stats.Append(",");
         stats.Append("\"r\":");
         stats.Append(rating);

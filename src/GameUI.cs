@@ -41,8 +41,8 @@ public class GameUI : UnityEngine.MonoBehaviour {
   public UISlider greenLabel;
   public UISlider redLabel;
   public UISlider blueLabel;
-  private int greenrpmRotate;
-  private int bluerpmRotate;
+  private float greenrpmRotate;
+  private float bluerpmRotate;
   private int minBlue;
   private int maxBlue;
   private int minGreen;
@@ -525,7 +525,7 @@ public class GameUI : UnityEngine.MonoBehaviour {
     float final = (1 - mar / this.displayMaxRPM) * 180;
     float needRotate = final;
     this.blueLabel.transform.Rotate(new UnityEngine.Vector3(0, 0, -1 * this.bluerpmRotate + needRotate));
-    this.bluerpmRotate = (int)needRotate;
+    this.bluerpmRotate = needRotate;
   }
   public virtual void  rotaGreen(float mir, float mar) {
     float sunny = (mar - mir) / this.displayMaxRPM;
@@ -534,7 +534,7 @@ public class GameUI : UnityEngine.MonoBehaviour {
     float final = (1 - mar / this.displayMaxRPM) * 180;
     float needRotate = final;
     this.greenLabel.transform.Rotate(new UnityEngine.Vector3(0, 0, -1 * this.greenrpmRotate + needRotate));
-    this.greenrpmRotate = (int)needRotate;
+    this.greenrpmRotate = needRotate;
   }
   /// <summary>
   /// No rotation is needed because the red arc always ends at the dial top.

@@ -94,7 +94,7 @@ public class GarageScene  : MonoBehaviour
 
     /// <summary>
     /// When the paint panel is open, back closes it and reapplies the car's stored color, so a
-    /// preview is dropped. Otherwise back returns to the store.
+    /// preview is dropped. Otherwise back leaves the garage.
     /// </summary>
     public virtual void back()
     {
@@ -111,7 +111,7 @@ public class GarageScene  : MonoBehaviour
         }
      else
      {
-            new MessageBack(SceneType.STORE);
+            new MessageBack(SceneType.GARAGE);
         }
     }
 

@@ -933,25 +933,23 @@ public class ProfileScene1 : MonoBehaviour
     public virtual void reset()
     {
         this.racewinLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.win), "/"), GeneralStat.totalgames);
-        // This screen uses a 50-second cutoff, yet divides the time by 1000 before display; a
-        // stored 12.5 shows "0.013s". The two profile screens therefore show the same stats
-        // differently.
-        if ((GeneralStat.best4time > 50f))
+        // A best time above 100 seconds means no time has been recorded, and "N/A" is shown.
+        if ((GeneralStat.best4time > 100f))
         {
             this.best4miletimeLabel.text = "N/A";
         }
         else
         {
-            float num = GeneralStat.best4time / 1000f;
+            float num = GeneralStat.best4time;
             this.best4miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num.ToString("F3")), "s");
         }
-        if ((GeneralStat.best2time > 50f))
+        if ((GeneralStat.best2time > 100f))
         {
             this.best2miletimeLabel.text = "N/A";
         }
         else
         {
-            float num2 = GeneralStat.best2time / 1000f;
+            float num2 = GeneralStat.best2time;
             this.best2miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num2.ToString("F3")), "s");
         }
         this.totalCashEarndLabel.text = RuntimeServices.op_Addition(string.Empty, GeneralStat.totalcashearned);

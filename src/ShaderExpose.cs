@@ -17,10 +17,10 @@ public class ShaderExpose : MonoBehaviour {
 	public
 	void Update () {
 		r = gameObject.renderer;
-		if (r && r.material.HasProperty("_Brightness"))
+		if (r && r.sharedMaterial.HasProperty("_Brightness"))
 		{
 			Debug.Log("found");
-			brightness = r.material.GetFloat("_Brightness");
+			brightness = r.sharedMaterial.GetFloat("_Brightness");
 		}
 	}
 }

@@ -186,6 +186,7 @@ public
 		System.IO.File.WriteAllBytes(fullname, bytes);
 		cam.targetTexture = null;
 		RenderTexture.active = null;
+		Destroy(snapshotRenderTexture);
 		Destroy(snapshot);
 		Destroy(shadow);
 		}
@@ -231,6 +232,7 @@ public
 		System.IO.File.WriteAllBytes(fullname, bytes);
 		cam.targetTexture = null;
 		RenderTexture.active = null;
+		Destroy(snapshotRenderTexture);
 		Destroy(snapshot);
 		Destroy(shadow);
 		snapshotRenderTexture = null;

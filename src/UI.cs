@@ -243,16 +243,17 @@ public class UI : MonoBehaviour
 	        
 	     float epc = Player.GetComponent<PlayerControl>().GetEngineSpeedPercentage();
 	        
-	     // The needle follows epc directly only when the gap is within 0.01 per second of time;
-	     // otherwise epc is stepped but the pointer is not set.
+	     // The needle jumps to epc when the gap is within 0.01 per second of time; otherwise it
+	     // steps toward epc at that rate.
 	     if (engineSpeedPercentageSpeed * Time.deltaTime >= Mathf.Abs(epc-engineSpeedPercentage))
-            pointer.GetComponent<PointerControl>().SetPercentage(epc);
+            engineSpeedPercentage = epc;
          else{
             if (epc - engineSpeedPercentage > 0)
-            	epc += engineSpeedPercentageSpeed * Time.deltaTime;
+            	engineSpeedPercentage += engineSpeedPercentageSpeed * Time.deltaTime;
            	else 
-           		epc -= engineSpeedPercentageSpeed * Time.deltaTime;
+           		engineSpeedPercentage -= engineSpeedPercentageSpeed * Time.deltaTime;
         }
+         pointer.GetComponent<PointerControl>().SetPercentage(engineSpeedPercentage);
          
          
          foreach (Touch touch in Input.touches)

@@ -100,8 +100,7 @@ public class af : MonoBehaviour
 		// straight back into them.
 		myString1 = GUI.TextField(new Rect(350, 60, 160, 40), (string.Empty + dummyTargetTime));
 		myString2 = GUI.TextField(new Rect(350, 110, 160, 40), (string.Empty + dummyTargetGrip));
-		// Empty fields fall back to "0" before parsing, since Single.Parse rejects an empty
-		// string.
+		// Empty fields fall back to "0" before parsing; other text that is no number reads as 0.
 		if (string.IsNullOrEmpty(myString1))
 		{
 			myString1 = "0";
@@ -110,8 +109,8 @@ public class af : MonoBehaviour
 		{
 			myString2 = "0";
 		}
-		dummyTargetTime = System.Single.Parse(myString1);
-		dummyTargetGrip = System.Single.Parse(myString2);
+		System.Single.TryParse(myString1, out dummyTargetTime);
+		System.Single.TryParse(myString2, out dummyTargetGrip);
 		if (GUI.Button(new Rect(180, 110, 160, 40), "clearCurve"))
 		{
 			v.ClearCurve();

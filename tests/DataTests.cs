@@ -69,10 +69,12 @@ public class DataTests
 
 		var info = new GameInfo(0, MILETYPE.MILE_HALF, new RealCar(3), car, 5, 700, 2);
 		var json = (Hashtable)MiniJSON.jsonDecode(info.toJson());
-		Assert.Equal(2.0, json["l"]);
+		Assert.Equal(1.0, json["l"]);
 		Assert.Equal(5.0, json["s"]);
 		Assert.Equal(3, new RealCar((Hashtable)json["o"]).index);
 		Assert.Equal(car.toJson(), new RealCar((Hashtable)json["m"]).toJson());
+		var stored = new GameInfo(4, 1, car, car, 0, new UnityScript.Lang.Array(), new UnityScript.Lang.Array(), 0, 0, 0, 0);
+		Assert.Contains("\"g\":4,\"l\":1,", stored.toJson());
 	}
 
 	[Fact]

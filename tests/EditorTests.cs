@@ -44,7 +44,7 @@ public class EditorTests
 		using var player = new Player(RaceTestsPrefs);
 		string output = player.Run("add CPUControl; add PlayerControl; call MessageRaceStart new; frames 1100; "
 			+ "call CPUControl GetTextOutput; scene GameScene; add PlayerControl; add PointerControl; add UI GameScene; "
-			+ "set UI Player PlayerControl; set UI pointer PointerControl; frames 2; tap; frames 10; call PlayerControl GetTextOutput");
+			+ "set UI Player PlayerControl; set UI pointer PointerControl; frames 2; tap; frames 10; call PlayerControl GetTextOutput; get PointerControl angle");
 		string[] cpu = output.Split("> call CPUControl GetTextOutput\n")[1].Split('\n');
 		Assert.InRange(float.Parse(cpu[1]), 14f, 16f);
 		Assert.Equal("ET", cpu[12]);
@@ -52,6 +52,7 @@ public class EditorTests
 		string[] dashboard = output.Split("> call PlayerControl GetTextOutput\n")[1].Split('\n');
 		Assert.Equal("engineSpeedPercentage", dashboard[14]);
 		Assert.InRange(float.Parse(dashboard[15]), 0.9f, 1f);
+		Assert.InRange(float.Parse(output.Split("> get PointerControl angle\n")[1].Split('\n')[0]), -87f, -86f);
 	}
 
 	const string RaceTestsPrefs = "string = gameinfo = {\"m\":{\"id\":1,\"i\":2,\"c\":-1,\"i0\":0,\"i1\":0,\"i2\":0,\"i3\":0,\"i4\":0,\"i5\":0},"

@@ -47,6 +47,9 @@ public class MainMenuTests
 		Assert.Contains("ProfileScene(Clone)/racewinLabel", output);
 		Assert.Contains("Dialog/dialog/title: sprite are-you-sure", output);
 		Assert.Contains("host: the game quit", output);
+		string back = player.Run("click Home1 onGarbageClick; click GarageScene race; click GameController onMultiplayerRaceClick; "
+			+ "frames 2; click MultiPlayerRaceScene change; keyup Escape; call GameController getNowScene");
+		Assert.Contains("> call GameController getNowScene\nHOME", back);
 		using var newPlayer = new Player();
 		string brands = newPlayer.Run("click Home1 onGarbageClick; frames 2; click Brand dealerRightPressed; frames 2; show");
 		Assert.Equal("sprite buy-your-first-car", Player.Widget(brands, "title"));
@@ -182,6 +185,8 @@ public class MainMenuTests
 		Assert.Equal("text \"11\"", Player.Widget(output, "perfectShiftLabel"));
 		Assert.Equal("text \"4 mi\"", Player.Widget(output, "totalMileageLabel"));
 		Assert.Equal("text \"1\"", Player.Widget(output, "bossesDefeatedLabel"));
+		string second = player.Run("add ProfileScene1; show");
+		Assert.Equal("text \"12.500s\"", Player.Widget(second, "best4miletimeLabel"));
 	}
 
 	[Fact]

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -97,6 +99,13 @@ public class RaceTests
 		player.Run("scene GameScene; gui lose; frames 2");
 		Assert.StartsWith("{\"mt\":1000,", player.Pref("RaceStats"));
 		Assert.EndsWith("\"suc\":1}", player.Pref("RaceStats"));
+
+		SceneHelperTests.Race();
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		new MessageGameSceneEnd();
+		Session.Frames(2);
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+		Assert.IsType<Hashtable>(MiniJSON.jsonDecode(UnityEngine.PlayerPrefs.GetString("RaceStats")));
 	}
 
 	[Fact]
@@ -131,7 +140,7 @@ public class RaceTests
 	{
 		using var player = new Player(Racer);
 		string output = player.Run("scene GameScene; key n; tap; gui Pump Gas; frames 1; key a; frames 200; keyup a; key w; "
-			+ "frames 5; key s; frames 5; gui Stop opp; gui sim; gui addKey; gui clearCurve; type 1 1500; type 2 800000; gui selfEvalue; "
+			+ "frames 5; key s; frames 5; gui Stop opp; gui sim; gui addKey; gui clearCurve; type 1 -; frames 1; type 1 1500; type 2 800000; gui selfEvalue; "
 			+ "gui ToggleCheat-Fair; frames 2; call GameManager IsCheat; gui ToggleCheat-Cheat; frames 2; gui Reload Level; frames 2; "
 			+ "call GameManager IsCheat");
 		Assert.Contains("a Down", output);

@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>Job 21: the scene helpers, in a race scene run inside the test.</summary>
 public class SceneHelperTests
 {
-	static void Race()
+	internal static void Race()
 	{
 		Session.Start();
 		PlayerPrefs.SetString("gameinfo", "{\"m\":{\"id\":1,\"i\":2,\"c\":-1,\"i0\":0,\"i1\":0,\"i2\":0,\"i3\":0,\"i4\":0,\"i5\":0},"
