@@ -13,7 +13,7 @@ public class AI : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		vehicleInterface = ((VehicleInterface)(GetComponent<VehicleInterface>()));
+		vehicleInterface = GetComponent<VehicleInterface>();
 		Messenger.instance.Listen("RaceStart", this);
 	}
 	

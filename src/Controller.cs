@@ -12,7 +12,7 @@ public class Controller : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		vehicleInterface = ((VehicleInterface)(GetComponent<VehicleInterface>()));
+		vehicleInterface = GetComponent<VehicleInterface>();
 		Messenger.instance.Listen("ButtonClick", this);
 		Messenger.instance.Listen("ThrottleDown", this);
 		Messenger.instance.Listen("ThrottleUp", this);
@@ -63,15 +63,15 @@ public class Controller : MonoBehaviour
 			return;
 		}
 		// Button names must match exactly. Any other button is ignored.
-		if(("UpShift" == msg.name))
+		if("UpShift" == msg.name)
 		{
 			vehicleInterface.UpShift();
 		}
-		else if(("DownShift" == msg.name))
+		else if("DownShift" == msg.name)
 		{
 			vehicleInterface.DownShift();
 		}
-		else if(("Nitro" == msg.name))
+		else if("Nitro" == msg.name)
 		{
 			vehicleInterface.Nitro();
 		}
