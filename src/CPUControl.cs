@@ -190,20 +190,20 @@ public class CPUControl : MonoBehaviour
         // Wheel force is torque·final drive·gear ratio / radius. At low revs in first:
         // 250·3.545·3.827/0.3266 ≈ 10385 N.
         ft = stats.torque(stats.VToEngineSpeed(v, gearPos)) * stats.g * stats.gearRatio[gearPos - 1] / stats.r;
-        float financialNetEffect = ft - frr - fd;
+        float netForce = ft - frr - fd;
         if (nitroEnabled)
-            financialNetEffect = fnitro + ft - frr - fd;
+            netForce = fnitro + ft - frr - fd;
         // Force beyond grip is cut to 80% of maxFriction (6400 N), so a ≈ 4.13 m/s².
-        if (financialNetEffect > maxFriction)
+        if (netForce > maxFriction)
         {
             wheelSpin = true;
-            financialNetEffect = maxFriction*0.8f;
+            netForce = maxFriction*0.8f;
         }
         else
         {
             wheelSpin = false;
         }
-        a = financialNetEffect / stats.m;
+        a = netForce / stats.m;
         float prev_v = v;
         v += a * Time.deltaTime;
         // 60 mph is 26.82 m/s. The crossing time is interpolated within the step from prev_v,
@@ -222,7 +222,7 @@ public class CPUControl : MonoBehaviour
         if (engineSpeed >= stats.maxEngineSpeed)
         {
             preparingShift = true;
-            v -= ((40.0f + a) * Time.deltaTime);
+            v -= (40.0f + a) * Time.deltaTime;
             engineSpeed = v * stats.gearRatio[gearPos - 1] * stats.g / (2 * (float) Math.PI * stats.r);
             if (engineSpeed < stats.maxEngineSpeed)
             {
@@ -246,7 +246,7 @@ public class CPUControl : MonoBehaviour
         // Constant-acceleration distance from the start-of-step speed. The model is moved 4× that
         // distance.
         float d = prev_v * Time.deltaTime + 0.5f * a * Time.deltaTime * Time.deltaTime;
-        prefab.transform.Translate(0, 0, ((float) (d * 4)));
+        prefab.transform.Translate(0, 0, d * 4);
         float prev_disp = disp;
         disp += d;
         if (!timeToOneQuarterMileSet && disp >= 402.336f)
