@@ -132,7 +132,7 @@ public class Car
         Boo.Lang.Builtins.print(carInfo);
         List<string> list = new List<string>();
         int start = 0;
-        int num1 = 0;
+        int count = 0;
 
         // "@engineLevel@2@owned@False@" gives the list [engineLevel, 2, owned, False]. Empty input
         // gives an empty list and changes nothing.
@@ -142,7 +142,7 @@ public class Car
             {
                 string split = carInfo.Substring(start + 1, (j - start - 1));
                 list.Add(split);
-                num1++;
+                count++;
                 start = j;
             }
         }
