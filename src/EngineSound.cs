@@ -67,8 +67,7 @@ public
 public
 	AudioSource PrepareSource (AudioClip clip)
 	{
-		AudioSource source = null;
-		source = gameObject.AddComponent <AudioSource>() as AudioSource;
+		AudioSource source = gameObject.AddComponent <AudioSource>();
 		source.clip = clip;
 		source.loop = true;
 		source.volume = 1.5f;
