@@ -599,9 +599,7 @@ public class Vehicle : MonoBehaviour {
     public void TuneAllCar()
     {
         string str = null;
-		string path = null;
-
-		path = Application.persistentDataPath + "/carPerformance.txt";
+		string path = Application.persistentDataPath + "/carPerformance.txt";
 
         StreamWriter sw = new StreamWriter(path);
 
@@ -761,42 +759,42 @@ public class Vehicle : MonoBehaviour {
             // bought without raising the level. Only maxed-for-level combinations are simulated.
             if (!hit && realCar.i0 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i0);
+                upgrade = realCar.car.getUpdateItem(UpgradType.ENGINE, realCar.i0);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i1 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.TURBO, realCar.i1);
+                upgrade = realCar.car.getUpdateItem(UpgradType.TURBO, realCar.i1);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i2 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.INTAKE, realCar.i2);
+                upgrade = realCar.car.getUpdateItem(UpgradType.INTAKE, realCar.i2);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i3 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.BODY, realCar.i3);
+                upgrade = realCar.car.getUpdateItem(UpgradType.BODY, realCar.i3);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i4 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.TIRES, realCar.i4);
+                upgrade = realCar.car.getUpdateItem(UpgradType.TIRES, realCar.i4);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
             }
             if (!hit && realCar.i5 < 5)
             {
-                upgrade = (UpgradeItem)realCar.car.getUpdateItem(UpgradType.NITOUS, realCar.i5);
+                upgrade = realCar.car.getUpdateItem(UpgradType.NITOUS, realCar.i5);
                 tmpCurrentLv = LevelManager.get_level_from_xp(realCar.price + upgrade.cash);
                 if (tmpCurrentLv <= currentLv)
                     hit = true;
@@ -1096,9 +1094,7 @@ public class Vehicle : MonoBehaviour {
         reachEndLineTime = 0;
 
         //get car properties
-        DRCar car = null;
-
-        car = realCar.car;
+        DRCar car = realCar.car;
 
 
         // Car Data; F/W%, power, torque, rev limit,
@@ -1389,8 +1385,6 @@ public class Vehicle : MonoBehaviour {
     public float CompareTorque(float RPM, int cuGear)
     {
 
-		float check;
-
 		// cuGear(int 1~8), cuGear is current gear which are using 
 		// when cuGear == gearNumber;  // when current gear is final;
 		if (cuGear>=gearNumber)
@@ -1423,10 +1417,7 @@ public class Vehicle : MonoBehaviour {
 
 			// A positive result means the current gear still delivers more wheel torque than the
 			// next gear would at the matching speed, so it is better not to shift yet.
-			check = currentGearTorque * currentGearRatio - nextGearTorque * nextGearRatio;
-
-
-			return check;
+			return currentGearTorque * currentGearRatio - nextGearTorque * nextGearRatio;
         }
 
 		
@@ -1457,8 +1448,6 @@ public class Vehicle : MonoBehaviour {
 
     public float CalcForce(float torque, float g)
     {
-        float check;
-
 		// For shiftLag seconds after each shift, no drive force is applied, not even drag, so v
 		// stays constant during the gearchange.
 		if (time - shiftTime >= shiftLag) {
@@ -1482,8 +1471,7 @@ public class Vehicle : MonoBehaviour {
                     SoundManager.instance.StopWheel();
                 wheelSpin = false;
 			}
-			check = ft - fd;
-			return check;
+			return ft - fd;
 		} else {
 			return 0;
 		}
