@@ -69,12 +69,9 @@ public class af : MonoBehaviour
 		// Objects named Player and CPU must both exist, or the GetComponent calls fail on every
 		// GUI pass.
 		p = GameObject.Find("Player");
-		Vehicle pv;
-		pv = p.GetComponent<Vehicle>();
-		GameObject o;
-		o = GameObject.Find("CPU");
-		Vehicle v;
-		v = o.GetComponent<Vehicle>();
+		Vehicle pv = p.GetComponent<Vehicle>();
+		GameObject cpu = GameObject.Find("CPU");
+		Vehicle v = cpu.GetComponent<Vehicle>();
 		// The texture is drawn at half size, so 130 by 130 becomes 65 by 65.
 		GUI.DrawTexture(new Rect(0, 0, _texture.width * 0.25F * 2, _texture.height * 0.25F * 2), _texture);
 		// A click sends PumpGasDown once. The next OnGUI pass without a click sends PumpGasUp, so
@@ -128,12 +125,10 @@ public class af : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(350, 10, 160, 40), "Stop opp"))
 		{
-			GameObject opponent;
-			opponent = GameObject.Find("CPU");
+			GameObject opponent = GameObject.Find("CPU");
 			if (opponent)
 			{
-				Vehicle engine;
-				engine = opponent.GetComponent<Vehicle>();
+				Vehicle engine = opponent.GetComponent<Vehicle>();
 				// Zeroing both gear and v halts the opponent.
 				engine.gear = 0;
 				engine.v = 0;
