@@ -40,7 +40,6 @@ public class Brand : UnityEngine.MonoBehaviour {
     // With no owned cars, the whole catalogue is shown for the first purchase.
     if (MyCarsManager.getCarNumber() == 0) {
       Brand.resetBrand("all");
-    } else {
     }
     displayCarList = new UnityScript.Lang.Array();
     UnityScript.Lang.Array tmpList = new UnityScript.Lang.Array();
@@ -49,14 +48,12 @@ public class Brand : UnityEngine.MonoBehaviour {
     // Cars are ordered by displayseq. The sequence numbers are sorted, then cars are matched back
     // to them.
     for (i = 0; i < 42; ++i) {
-      DRCar c = null;
-      c = DRCarManager.getCar(i);
+      DRCar c = DRCarManager.getCar(i);
       if (Brand.brand == "all") {
         tmpList.Push(c.displayseq);
       } else
       if (c.brand == Brand.brand) {
         tmpList.Push(c.displayseq);
-      } else {
       }
     }
     tmpList.Sort();
@@ -67,19 +64,18 @@ public class Brand : UnityEngine.MonoBehaviour {
         // The list holds boxed values, so Object.Equals compares by value, not by reference.
         if (System.Object.Equals(d.displayseq, tmpList[j])) {
           displayCarList.Push(new RealCar(d.index));
-        } else {
         }
       }
     }
     this.reset();
     Brand.currentIndex = Brand.brandindex;
     Brand.currentDisplayCar = (RealCar)displayCarList[Brand.currentIndex];
-    MessageShowCar instance = new MessageShowCar(Brand.currentDisplayCar.index);
-    MessageCarInfoChange instance1 = new MessageCarInfoChange(Brand.currentDisplayCar, true);
+    new MessageShowCar(Brand.currentDisplayCar.index);
+    new MessageCarInfoChange(Brand.currentDisplayCar, true);
     if (MyCarsManager.getCarNumber() == 0) {
       this.brandGarageButton.active = false;
       this.brandTestDriverButton.active = false;
-      MessageShowDialog instance2 = new MessageShowDialog(DialogType.BUY_FIRST_CAR);
+      new MessageShowDialog(DialogType.BUY_FIRST_CAR);
     } else {
       this.brandGarageButton.active = true;
       this.brandTestDriverButton.active = true;
@@ -107,51 +103,49 @@ public class Brand : UnityEngine.MonoBehaviour {
   public virtual void  dealerLeftPressed() {
     if (Brand.currentIndex - 1 < 0) {
       return;
-    } else {
     }
     SoundManager.instance.PlayClick();
     Brand.currentIndex--;
     Brand.currentDisplayCar = (RealCar)displayCarList[Brand.currentIndex];
     Brand.brandindex = Brand.currentIndex;
     this.reset();
-    MessageShowCar instance = new MessageShowCar(Brand.currentDisplayCar.index);
-    MessageCarInfoChange instance1 = new MessageCarInfoChange(Brand.currentDisplayCar, true);
+    new MessageShowCar(Brand.currentDisplayCar.index);
+    new MessageCarInfoChange(Brand.currentDisplayCar, true);
   }
   public virtual void  dealerRightPressed() {
     if (Brand.currentIndex + 1 == displayCarList.length) {
       return;
-    } else {
     }
     SoundManager.instance.PlayClick();
     Brand.currentIndex++;
     Brand.currentDisplayCar = (RealCar)displayCarList[Brand.currentIndex];
     Brand.brandindex = Brand.currentIndex;
     this.reset();
-    MessageShowCar instance = new MessageShowCar(Brand.currentDisplayCar.index);
-    MessageCarInfoChange instance1 = new MessageCarInfoChange(Brand.currentDisplayCar, true);
+    new MessageShowCar(Brand.currentDisplayCar.index);
+    new MessageCarInfoChange(Brand.currentDisplayCar, true);
   }
   public virtual void  back() {
     SoundManager.instance.PlayBack();
-    MessageBack instance = new MessageBack(SceneType.BRAND);
+    new MessageBack(SceneType.BRAND);
   }
   public virtual void  testDrive() {
     SoundManager.instance.PlayClick();
     // A quarter-mile race that uses the displayed car in both car slots.
-    GameInfo gameInfo = new GameInfo(3, MILETYPE.MILE_QUARTER, Brand.currentDisplayCar, Brand.currentDisplayCar, 2, 0, 0);
-    MessageStartGame instance = new MessageStartGame(gameInfo);
+    GameInfo gameInfo = new GameInfo((int)RACETYPE.TESTDRIVE, MILETYPE.MILE_QUARTER, Brand.currentDisplayCar, Brand.currentDisplayCar, 2, 0, 0);
+    new MessageStartGame(gameInfo);
   }
   public virtual void  buyCar() {
     SoundManager.instance.PlayClick();
     // Both prices must be covered: cash against cash, and gold against coins.
     if (Brand.currentDisplayCar.getCash() <= Money.getCash() && Brand.currentDisplayCar.getGold() <= Money.getCoins()) {
-      MessageShowDialog instance = new MessageShowDialog(DialogType.BUT_CAR, Brand.currentDisplayCar.index);
+      new MessageShowDialog(DialogType.BUT_CAR, Brand.currentDisplayCar.index);
     } else {
-      MessageShowDialog instance1 = new MessageShowDialog(DialogType.NOT_ENOUGH_MONEY, Brand.currentDisplayCar.index);
+      new MessageShowDialog(DialogType.NOT_ENOUGH_MONEY, Brand.currentDisplayCar.index);
     }
   }
   public virtual void  onGarbageClick() {
     SoundManager.instance.PlayClick();
-    MessageEnterScene instance = new MessageEnterScene(SceneType.GARAGE);
+    new MessageEnterScene(SceneType.GARAGE);
   }
   public virtual void  Main() {
   }
