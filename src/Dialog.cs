@@ -89,16 +89,14 @@ public class Dialog : MonoBehaviour
 				button3.active = true;
 				text3Label.text = "ADD COINS";
 			}
-			string text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("You don't have enough cash or coins to buy ", carName), ". Thinks about trading in one of the cars you won, or earn more cash by winning races.");
-			desc.text = text;
+			desc.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("You don't have enough cash or coins to buy ", carName), ". Thinks about trading in one of the cars you won, or earn more cash by winning races.");
 		}
 		else if (DialogType.LEVEL_NEEDUNLOCK == msg.dialogtype)
 		{
 			title.spriteName = "level-need-unlock";
 			button3.active = true;
 			text3Label.text = "OK";
-			string text2 = "You haven't completed the previous stage yet.Please complete all the lower level stages to advance further.";
-			desc.text = text2;
+			desc.text = "You haven't completed the previous stage yet.Please complete all the lower level stages to advance further.";
 		}
 		else if (DialogType.LEVEL_CAR_REQUIRED == msg.dialogtype)
 		{
@@ -110,18 +108,17 @@ public class Dialog : MonoBehaviour
 			text2Label.text = "CHANGE CAR";
 			// The required level is clamped to 0..9 because it doubles as the sprite name for the
 			// level badge. For example, 12 shows as "9" and -1 shows as "0".
-			int num = msg.arg1;
-			if (num > 9)
+			int requiredLevel = msg.arg1;
+			if (requiredLevel > 9)
 			{
-				num = 9;
+				requiredLevel = 9;
 			}
-			if (num < 0)
+			if (requiredLevel < 0)
 			{
-				num = 0;
+				requiredLevel = 0;
 			}
-			level.spriteName = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, num);
-			string text3 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Only level ", num), " cars are allowed to participate in this stage. Please switch to it in the garage.");
-			desc.text = text3;
+			level.spriteName = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, requiredLevel);
+			desc.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Only level ", requiredLevel), " cars are allowed to participate in this stage. Please switch to it in the garage.");
 			// The badge sprite name changes on every show, so the widget is marked for redraw here
 			// as well as the title at the end.
 			level.MarkAsChanged();
@@ -137,23 +134,23 @@ public class Dialog : MonoBehaviour
 			carName = car.name;
 			cash = car.cash;
 			coins = car.gold;
-			string text4 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("You are about to buy ", carName), " for ");
+			string message = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("You are about to buy ", carName), " for ");
 			// A price part is listed only when it is above zero. For example, cash 2000 and coins
 			// 0 reads "for 2000 cash."
 			if (cash > 0 && coins > 0)
 			{
-				text4 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(text4, cash), " cash and "), coins), " coins. ");
+				message = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(message, cash), " cash and "), coins), " coins. ");
 			}
 			else if (cash > 0)
 			{
-				text4 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(text4, cash), " cash. ");
+				message = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(message, cash), " cash. ");
 			}
 			else if (coins > 0)
 			{
-				text4 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(text4, coins), " coins. ");
+				message = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(message, coins), " coins. ");
 			}
-			text4 = Boo.Lang.Runtime.RuntimeServices.op_Addition(text4, "Tap the button below to confirm your purchase.");
-			desc.text = text4;
+			message = Boo.Lang.Runtime.RuntimeServices.op_Addition(message, "Tap the button below to confirm your purchase.");
+			desc.text = message;
 		}
 		else if (DialogType.SELL_CAR == msg.dialogtype)
 		{
@@ -166,10 +163,10 @@ public class Dialog : MonoBehaviour
 			carName = car.name;
 			cash = car.cash;
 			coins = car.gold;
-			string text5 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Do you really want to sell ", carName), " for ");
+			string message = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Do you really want to sell ", carName), " for ");
 			// The sale price shown comes from msg.arg2, not from the car's purchase price.
-			text5 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(text5, msg.arg2), " cash. ");
-			desc.text = text5;
+			message = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(message, msg.arg2), " cash. ");
+			desc.text = message;
 		}
 		else if (DialogType.LEVEL_UNLOCK == msg.dialogtype)
 		{
@@ -177,28 +174,27 @@ public class Dialog : MonoBehaviour
 			button3.active = true;
 			text3Label.text = "OK";
 			int stagePrice = CarrerManager.getStagePrice(msg.arg1);
-			string text6 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Congratulations, you have completed career stage ", msg.arg1), "! Your final reward is waiting in the garage!");
-			desc.text = text6;
+			desc.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Congratulations, you have completed career stage ", msg.arg1), "! Your final reward is waiting in the garage!");
 		}
 		else if (DialogType.NOT_ENOUGH_MONEY_UPGRADE == msg.dialogtype)
 		{
-			string text7 = string.Empty;
+			string message = string.Empty;
 			// arg1 selects the currency: 0 means cash, any other value means coins.
 			if (msg.arg1 == 0)
 			{
 				title.spriteName = "no-enough-cash";
 				button3.active = true;
 				text3Label.text = "ADD CASH";
-				text7 = "You don't have enough cash to upgrade.";
+				message = "You don't have enough cash to upgrade.";
 			}
 			else
 			{
 				title.spriteName = "not-enough-coins";
 				button3.active = true;
 				text3Label.text = "ADD COINS";
-				text7 = "You don't have enough coins to upgrade.";
+				message = "You don't have enough coins to upgrade.";
 			}
-			desc.text = text7;
+			desc.text = message;
 		}
 		else if (DialogType.BUY_FIRST_CAR == msg.dialogtype)
 		{
@@ -207,8 +203,7 @@ public class Dialog : MonoBehaviour
 			title.spriteName = "buy-your-first-car";
 			button3.active = true;
 			text3Label.text = "OK";
-			string text8 = "Welcome to Drag Racing 3D! Let's start by buying your first car. Tap the arrows to browse the catalog, and press BUY to add the selected car to your garage.";
-			desc.text = text8;
+			desc.text = "Welcome to Drag Racing 3D! Let's start by buying your first car. Tap the arrows to browse the catalog, and press BUY to add the selected car to your garage.";
 		}
 		else if (DialogType.TAKE_IT_TO_THE_TRACK == msg.dialogtype)
 		{
@@ -218,8 +213,7 @@ public class Dialog : MonoBehaviour
 			title.spriteName = "take-it-to-the-track";
 			button3.active = true;
 			text3Label.text = "RACE";
-			string text9 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Great choice!This ", car.shortname), " is now yours.Let's take it to the track!");
-			desc.text = text9;
+			desc.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Great choice!This ", car.shortname), " is now yours.Let's take it to the track!");
 		}
 		else if (DialogType.QUIT_START_GAME == msg.dialogtype)
 		{
@@ -228,43 +222,38 @@ public class Dialog : MonoBehaviour
 			button2.active = true;
 			text1Label.text = "CANCEL";
 			text2Label.text = "QUIT";
-			string text10 = "Are you sure to quit the game?";
-			desc.text = text10;
+			desc.text = "Are you sure to quit the game?";
 		}
 		else if (DialogType.PURCHASE_SUCC == msg.dialogtype)
 		{
 			title.spriteName = "congratulations";
 			button3.active = true;
 			text3Label.text = "OK";
-			string text11 = Boo.Lang.Runtime.RuntimeServices.op_Addition("You have successfully purchased ", msg.arg2);
+			string message = Boo.Lang.Runtime.RuntimeServices.op_Addition("You have successfully purchased ", msg.arg2);
 			// arg2 is the amount bought. arg1 of 0 means cash, any other value means coins.
-			text11 = ((msg.arg1 != 0) ? Boo.Lang.Runtime.RuntimeServices.op_Addition(text11, " coins.") : Boo.Lang.Runtime.RuntimeServices.op_Addition(text11, " cash."));
-			desc.text = text11;
+			message = (msg.arg1 != 0) ? Boo.Lang.Runtime.RuntimeServices.op_Addition(message, " coins.") : Boo.Lang.Runtime.RuntimeServices.op_Addition(message, " cash.");
+			desc.text = message;
 		}
 		else if (DialogType.NOT_BET == msg.dialogtype)
 		{
-			string text12 = string.Empty;
 			title.spriteName = "not-enough-coins";
 			button3.active = true;
 			text3Label.text = "ADD COINS";
-			text12 = "You don't have enough coins to bet.";
-			desc.text = text12;
+			desc.text = "You don't have enough coins to bet.";
 		}
 		else if (DialogType.HINT_SETTINGS == msg.dialogtype)
 		{
 			title.spriteName = "hint";
 			button3.active = true;
 			text3Label.text = "OK";
-			string text13 = "If you feel the game is not that smooth, you can adjust the graphics quality in Settings.";
-			desc.text = text13;
+			desc.text = "If you feel the game is not that smooth, you can adjust the graphics quality in Settings.";
 		}
 		else if (DialogType.CANNOT_PURCHASE == msg.dialogtype)
 		{
 			title.spriteName = "error";
 			button3.active = true;
 			text3Label.text = "OK";
-			string text14 = "Billing unavailable for this device.";
-			desc.text = text14;
+			desc.text = "Billing unavailable for this device.";
 		}
 		else if (DialogType.RATE == msg.dialogtype)
 		{
@@ -273,8 +262,7 @@ public class Dialog : MonoBehaviour
 			button2.active = true;
 			text1Label.text = "LATER";
 			text2Label.text = "RATE";
-			string text15 = "Your rating can strongly move us forward!";
-			desc.text = text15;
+			desc.text = "Your rating can strongly move us forward!";
 		}
 		// Marks the title for redraw, since spriteName is set in most of the branches above.
 		title.MarkAsChanged();
@@ -290,7 +278,7 @@ public class Dialog : MonoBehaviour
 		dialog.active = false;
 		if (DialogType.NOT_ENOUGH_MONEY == msg.dialogtype)
 		{
-			MessageEnterScene messageEnterScene = new MessageEnterScene(SceneType.GARAGE);
+			new MessageEnterScene(SceneType.GARAGE);
 		}
 	}
 
@@ -307,7 +295,7 @@ public class Dialog : MonoBehaviour
 		dialog.active = false;
 		if (DialogType.NOT_ENOUGH_MONEY == msg.dialogtype)
 		{
-			MessageEnterScene messageEnterScene = new MessageEnterScene(SceneType.GARAGE);
+			new MessageEnterScene(SceneType.GARAGE);
 		}
 		else if (DialogType.LEVEL_NEEDUNLOCK == msg.dialogtype)
 		{
@@ -315,7 +303,7 @@ public class Dialog : MonoBehaviour
 		}
 		else if (DialogType.LEVEL_CAR_REQUIRED == msg.dialogtype)
 		{
-			MessageEnterScene messageEnterScene2 = new MessageEnterScene(SceneType.GARAGE);
+			new MessageEnterScene(SceneType.GARAGE);
 		}
 		else if (DialogType.QUIT_GAME == msg.dialogtype)
 		{
@@ -323,11 +311,11 @@ public class Dialog : MonoBehaviour
 		}
 		else if (DialogType.BUT_CAR == msg.dialogtype)
 		{
-			MessageBuyCar messageBuyCar = new MessageBuyCar(msg.arg1);
+			new MessageBuyCar(msg.arg1);
 		}
 		else if (DialogType.SELL_CAR == msg.dialogtype)
 		{
-			MessageSellCar messageSellCar = new MessageSellCar();
+			new MessageSellCar();
 		}
 		else if (DialogType.LEVEL_UNLOCK == msg.dialogtype)
 		{
@@ -380,7 +368,7 @@ public class Dialog : MonoBehaviour
 		dialog.active = false;
 		if (DialogType.NOT_ENOUGH_MONEY == msg.dialogtype)
 		{
-			MessageEnterScene messageEnterScene = new MessageEnterScene(SceneType.STORE);
+			new MessageEnterScene(SceneType.STORE);
 		}
 		else if (DialogType.LEVEL_NEEDUNLOCK == msg.dialogtype)
 		{
@@ -388,7 +376,7 @@ public class Dialog : MonoBehaviour
 		}
 		else if (DialogType.LEVEL_CAR_REQUIRED == msg.dialogtype)
 		{
-			MessageEnterScene messageEnterScene2 = new MessageEnterScene(SceneType.GARAGE);
+			new MessageEnterScene(SceneType.GARAGE);
 		}
 		else if (DialogType.QUIT_GAME == msg.dialogtype)
 		{
@@ -410,7 +398,7 @@ public class Dialog : MonoBehaviour
 		{
 			if (DialogType.NOT_ENOUGH_MONEY_UPGRADE == msg.dialogtype)
 			{
-				MessageEnterScene messageEnterScene3 = new MessageEnterScene(SceneType.STORE);
+				new MessageEnterScene(SceneType.STORE);
 			}
 			else
 			{
@@ -423,8 +411,8 @@ public class Dialog : MonoBehaviour
 					// Waits one frame after hiding the dialog before starting the race.
 					yield return null;
 					RealCar oppCar = new RealCar(2);
-					GameInfo info = new GameInfo(4, MILETYPE.MILE_QUARTER, oppCar, MyCarsManager.getMyCar(), 0, 1000, 1);
-					MessageStartGame messageStartGame = new MessageStartGame(info);
+					GameInfo info = new GameInfo((int)RACETYPE.TUTORIAL, MILETYPE.MILE_QUARTER, oppCar, MyCarsManager.getMyCar(), 0, 1000, 1);
+					new MessageStartGame(info);
 					FlurryAndroid.logEvent("t2", true);
 				}
 				else if (DialogType.WELCOME_TO_YOUR_GARAGE == msg.dialogtype)
@@ -441,7 +429,7 @@ public class Dialog : MonoBehaviour
 				}
 				else if (DialogType.NOT_BET == msg.dialogtype)
 				{
-					MessageEnterScene messageEnterScene4 = new MessageEnterScene(SceneType.STORE);
+					new MessageEnterScene(SceneType.STORE);
 				}
 				else if (DialogType.HINT_SETTINGS == msg.dialogtype)
 				{
