@@ -121,8 +121,8 @@ public class MyCarsScene : MonoBehaviour
     {
         Debug.Log("...........................My cars reset");
         int carNumber = MyCarsManager.getCarNumber();
-        int num = this.page * 6;
-        if ((num < 6))
+        int firstIndex = this.page * 6;
+        if (firstIndex < 6)
         {
             this.myCarsLeftButton.active = false;
             this.myCarsLeftButtonDisable.active = true;
@@ -134,7 +134,7 @@ public class MyCarsScene : MonoBehaviour
         }
         // Page 1 holds cars 6 to 11. With 12 cars, 6 + 6 >= 12, so the right arrow is disabled
         // because no page 2 exists.
-        if ((num + 6 >= carNumber))
+        if (firstIndex + 6 >= carNumber)
         {
             this.myCarsRightButton.active = false;
             this.myCarsRightButtonDisable.active = true;
@@ -150,7 +150,7 @@ public class MyCarsScene : MonoBehaviour
         this.setChoice(this.sceneindex);
         // The last remaining car cannot be sold, so the sell button is hidden. This also keeps the
         // remaining-car index in _SellCar from running out of cars.
-        if ((carNumber == 1))
+        if (carNumber == 1)
         {
             this.sellButton.active = false;
         }
@@ -169,30 +169,30 @@ public class MyCarsScene : MonoBehaviour
     /// Only the checkbox for the chosen slot is set to checked. Any slot outside 0 to 5 changes no
     /// checkbox but is still stored.
     /// </summary>
-    public virtual void setChoice(int ii)
+    public virtual void setChoice(int slot)
     {
-        this.sceneindex = ii;
-        if ((this.sceneindex == 0))
+        this.sceneindex = slot;
+        if (this.sceneindex == 0)
         {
             this.c1.isChecked = true;
         }
-        else if ((this.sceneindex == 1))
+        else if (this.sceneindex == 1)
         {
             this.c2.isChecked = true;
         }
-        else if ((this.sceneindex == 2))
+        else if (this.sceneindex == 2)
         {
             this.c3.isChecked = true;
         }
-        else if ((this.sceneindex == 3))
+        else if (this.sceneindex == 3)
         {
             this.c4.isChecked = true;
         }
-        else if ((this.sceneindex == 4))
+        else if (this.sceneindex == 4)
         {
             this.c5.isChecked = true;
         }
-        else if ((this.sceneindex == 5))
+        else if (this.sceneindex == 5)
         {
             this.c6.isChecked = true;
         }
@@ -205,7 +205,7 @@ public class MyCarsScene : MonoBehaviour
     public virtual void setStage(int currentIndex)
     {
         print(string.Concat("setStage1: ", currentIndex, " ", this.total_car_number));
-        if ((currentIndex < this.total_car_number))
+        if (currentIndex < this.total_car_number)
         {
             this.c1.active = true;
             this.lv1.active = true;
@@ -226,7 +226,7 @@ public class MyCarsScene : MonoBehaviour
             this.car1.active = false;
             this.tts1.active = false;
         }
-        if ((currentIndex + 1 < this.total_car_number))
+        if (currentIndex + 1 < this.total_car_number)
         {
             this.c2.active = true;
             this.lv2.active = true;
@@ -234,8 +234,8 @@ public class MyCarsScene : MonoBehaviour
             this.car2.active = true;
             this.tts2.active = false;
             this.setCarStage(MyCarsManager.getCarID(currentIndex + 1), this.car2, this.tts2);
-            RealCar realCar2 = MyCarsManager.getCar(currentIndex + 1);
-            this.setLevel(realCar2.level, this.lv2);
+            RealCar realCar = MyCarsManager.getCar(currentIndex + 1);
+            this.setLevel(realCar.level, this.lv2);
         }
         else
         {
@@ -245,7 +245,7 @@ public class MyCarsScene : MonoBehaviour
             this.car2.active = false;
             this.tts2.active = false;
         }
-        if ((currentIndex + 2 < this.total_car_number))
+        if (currentIndex + 2 < this.total_car_number)
         {
             this.c3.active = true;
             this.lv3.active = true;
@@ -253,8 +253,8 @@ public class MyCarsScene : MonoBehaviour
             this.car3.active = true;
             this.tts3.active = false;
             this.setCarStage(MyCarsManager.getCarID(currentIndex + 2), this.car3, this.tts3);
-            RealCar realCar3 = MyCarsManager.getCar(currentIndex + 2);
-            this.setLevel(realCar3.level, this.lv3);
+            RealCar realCar = MyCarsManager.getCar(currentIndex + 2);
+            this.setLevel(realCar.level, this.lv3);
         }
         else
         {
@@ -264,7 +264,7 @@ public class MyCarsScene : MonoBehaviour
             this.car3.active = false;
             this.tts3.active = false;
         }
-        if ((currentIndex + 3 < this.total_car_number))
+        if (currentIndex + 3 < this.total_car_number)
         {
             this.c4.active = true;
             this.lv4.active = true;
@@ -272,8 +272,8 @@ public class MyCarsScene : MonoBehaviour
             this.car4.active = true;
             this.tts4.active = false;
             this.setCarStage(MyCarsManager.getCarID(currentIndex + 3), this.car4, this.tts4);
-            RealCar realCar4 = MyCarsManager.getCar(currentIndex + 3);
-            this.setLevel(realCar4.level, this.lv4);
+            RealCar realCar = MyCarsManager.getCar(currentIndex + 3);
+            this.setLevel(realCar.level, this.lv4);
         }
         else
         {
@@ -283,7 +283,7 @@ public class MyCarsScene : MonoBehaviour
             this.car4.active = false;
             this.tts4.active = false;
         }
-        if ((currentIndex + 4 < this.total_car_number))
+        if (currentIndex + 4 < this.total_car_number)
         {
             this.c5.active = true;
             this.lv5.active = true;
@@ -291,8 +291,8 @@ public class MyCarsScene : MonoBehaviour
             this.car5.active = true;
             this.tts5.active = false;
             this.setCarStage(MyCarsManager.getCarID(currentIndex + 4), this.car5, this.tts5);
-            RealCar realCar5 = MyCarsManager.getCar(currentIndex + 4);
-            this.setLevel(realCar5.level, this.lv5);
+            RealCar realCar = MyCarsManager.getCar(currentIndex + 4);
+            this.setLevel(realCar.level, this.lv5);
         }
         else
         {
@@ -302,7 +302,7 @@ public class MyCarsScene : MonoBehaviour
             this.car5.active = false;
             this.tts5.active = false;
         }
-        if ((currentIndex + 5 < this.total_car_number))
+        if (currentIndex + 5 < this.total_car_number)
         {
             this.c6.active = true;
             this.lv6.active = true;
@@ -310,8 +310,8 @@ public class MyCarsScene : MonoBehaviour
             this.car6.active = true;
             this.tts6.active = false;
             this.setCarStage(MyCarsManager.getCarID(currentIndex + 5), this.car6, this.tts6);
-            RealCar realCar6 = MyCarsManager.getCar(currentIndex + 5);
-            this.setLevel(realCar6.level, this.lv6);
+            RealCar realCar = MyCarsManager.getCar(currentIndex + 5);
+            this.setLevel(realCar.level, this.lv6);
         }
         else
         {
@@ -327,16 +327,16 @@ public class MyCarsScene : MonoBehaviour
     /// Only levels 0 to 9 have a sprite. For values outside that range the sprite is left as it
     /// was, so it can keep another car's level.
     /// </summary>
-    public virtual void setLevel(int gear, UISprite s)
+    public virtual void setLevel(int level, UISprite sprite)
     {
-        string text = "m";
-        if ((gear >= 0))
+        string spriteName = "m";
+        if (level >= 0)
         {
-            if ((gear <= 9))
+            if (level <= 9)
             {
-                text = text + gear;
-                s.spriteName = text;
-                s.MarkAsChanged();
+                spriteName = spriteName + level;
+                sprite.spriteName = spriteName;
+                sprite.MarkAsChanged();
             }
         }
     }
@@ -358,16 +358,16 @@ public class MyCarsScene : MonoBehaviour
             // the PNG.
             Object.Destroy(car.mainTexture);
             car.active = true;
-            byte[] speed = File.ReadAllBytes(path);
+            byte[] png = File.ReadAllBytes(path);
             Texture2D texture2D = new Texture2D(100, 100, TextureFormat.RGBA32, false, true);
-            texture2D.LoadImage(speed);
+            texture2D.LoadImage(png);
             texture2D.Apply();
             car.mainTexture = texture2D;
             car.MakePixelPerfect();
-            float speed2 = 100f;
+            float size = 100f;
             // MakePixelPerfect sizes the widget to the image; this scale then overrides that size
             // to a fixed 100 by 100.
-            car.transform.localScale = new Vector3(speed2, speed2, 0f);
+            car.transform.localScale = new Vector3(size, size, 0f);
         }
     }
 
@@ -377,7 +377,7 @@ public class MyCarsScene : MonoBehaviour
         // Negative ids are treated as having no snapshot without touching the file system.
         if (id >= 0)
         {
-            result = ((!this.CheckExists(string.Empty + id)) ? 0 : 1);
+            result = !this.CheckExists(string.Empty + id) ? 0 : 1;
         }
         else
         {
@@ -408,7 +408,7 @@ public class MyCarsScene : MonoBehaviour
         new MessageCarInfoChange(MyCarsManager.getCar(this.page * 6 + this.sceneindex));
         // Tapping a car always sends its details. It is selected straight away only when it has no
         // snapshot; otherwise selection waits for a separate Select call.
-        if (!(this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id)))
+        if (!this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id))
         {
             this.Select();
         }
@@ -419,7 +419,7 @@ public class MyCarsScene : MonoBehaviour
         this.sceneindex = 1;
         SoundManager.instance.PlayClick();
         new MessageCarInfoChange(MyCarsManager.getCar(this.page * 6 + this.sceneindex));
-        if (!(this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id)))
+        if (!this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id))
         {
             this.Select();
         }
@@ -430,7 +430,7 @@ public class MyCarsScene : MonoBehaviour
         this.sceneindex = 2;
         SoundManager.instance.PlayClick();
         new MessageCarInfoChange(MyCarsManager.getCar(this.page * 6 + this.sceneindex));
-        if (!(this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id)))
+        if (!this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id))
         {
             this.Select();
         }
@@ -441,7 +441,7 @@ public class MyCarsScene : MonoBehaviour
         this.sceneindex = 3;
         SoundManager.instance.PlayClick();
         new MessageCarInfoChange(MyCarsManager.getCar(this.page * 6 + this.sceneindex));
-        if (!(this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id)))
+        if (!this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id))
         {
             this.Select();
         }
@@ -452,7 +452,7 @@ public class MyCarsScene : MonoBehaviour
         this.sceneindex = 4;
         SoundManager.instance.PlayClick();
         new MessageCarInfoChange(MyCarsManager.getCar(this.page * 6 + this.sceneindex));
-        if (!(this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id)))
+        if (!this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id))
         {
             this.Select();
         }
@@ -463,7 +463,7 @@ public class MyCarsScene : MonoBehaviour
         this.sceneindex = 5;
         SoundManager.instance.PlayClick();
         new MessageCarInfoChange(MyCarsManager.getCar(this.page * 6 + this.sceneindex));
-        if (!(this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id)))
+        if (!this.hasnapshort(MyCarsManager.getCar(this.page * 6 + this.sceneindex).id))
         {
             this.Select();
         }
@@ -477,7 +477,7 @@ public class MyCarsScene : MonoBehaviour
 
     public virtual void Sell()
     {
-        if ((MyCarsManager.getCarNumber() == 0))
+        if (MyCarsManager.getCarNumber() == 0)
         {
             return;
         }
@@ -489,8 +489,8 @@ public class MyCarsScene : MonoBehaviour
         int index = myCar.index;
         // The sale price is 70% of the price, truncated; for example, a price of 1000 gives 700
         // and 999 gives 699.
-        int num = (int)(myCar.price * 0.7f);
-        new MessageShowDialog(DialogType.SELL_CAR, index, num);
+        int salePrice = (int)(myCar.price * 0.7f);
+        new MessageShowDialog(DialogType.SELL_CAR, index, salePrice);
     }
 
     /// <summary>
@@ -501,8 +501,8 @@ public class MyCarsScene : MonoBehaviour
     {
         RealCar myCar = MyCarsManager.getMyCar();
         int index = myCar.index;
-        float num = myCar.price * 0.7f;
-        Money.addCash((int)num);
+        float salePrice = myCar.price * 0.7f;
+        Money.addCash((int)salePrice);
         new MessageCashChange();
         MyCarsManager.removeCar(myCar);
         // After removal, the current index decides which page and slot to show, and the cached
@@ -593,7 +593,7 @@ public class PaintScene : MonoBehaviour
         this.car = DRCarManager.getCar(MyCarsManager.getMyCar().index);
         // A negative stored color means none was chosen, so the first swatch is used.
         this.index = MyCarsManager.getMyCar().color;
-        if ((this.index < 0))
+        if (this.index < 0)
         {
             this.index = 0;
         }
@@ -602,55 +602,52 @@ public class PaintScene : MonoBehaviour
 
     public virtual void reset()
     {
-        int num = 0;
-        num = 0;
-        while ((num < this.car.colorNumber))
+        int colorIndex = 0;
+        while (colorIndex < this.car.colorNumber)
         {
             // Each color is packed as 0xRRGGBB: red comes from bits 16 to 23, green from 8 to 15
             // and blue from 0 to 7, each divided by 255. For example, 0xFF8000 gives (1, 0.502,
             // 0).
-            int num2 = RuntimeServices.UnboxInt32(this.car.colors[num]);
-            int num3 = 255 & num2;
-            int num4 = 65280 & num2;
-            int num5 = num4 >> 8;
-            int num6 = 16711680 & num2;
-            int num7 = num6 >> 16;
-            float num8 = num7 / 255f;
-            float num9 = num5 / 255f;
-            float num10 = num3 / 255f;
-            if ((num == 0))
+            int rgb = RuntimeServices.UnboxInt32(this.car.colors[colorIndex]);
+            int blueByte = 255 & rgb;
+            int greenByte = (65280 & rgb) >> 8;
+            int redByte = (16711680 & rgb) >> 16;
+            float red = redByte / 255f;
+            float green = greenByte / 255f;
+            float blue = blueByte / 255f;
+            if (colorIndex == 0)
             {
-                this.s1.color = new Color(num8, num9, num10);
+                this.s1.color = new Color(red, green, blue);
             }
-            else if ((num == 1))
+            else if (colorIndex == 1)
             {
-                this.s2.color = new Color(num8, num9, num10);
+                this.s2.color = new Color(red, green, blue);
             }
-            else if ((num == 2))
+            else if (colorIndex == 2)
             {
-                this.s3.color = new Color(num8, num9, num10);
+                this.s3.color = new Color(red, green, blue);
             }
-            else if ((num == 3))
+            else if (colorIndex == 3)
             {
-                this.s4.color = new Color(num8, num9, num10);
+                this.s4.color = new Color(red, green, blue);
             }
-            else if ((num == 4))
+            else if (colorIndex == 4)
             {
-                this.s5.color = new Color(num8, num9, num10);
+                this.s5.color = new Color(red, green, blue);
             }
-            else if ((num == 5))
+            else if (colorIndex == 5)
             {
-                this.s6.color = new Color(num8, num9, num10);
+                this.s6.color = new Color(red, green, blue);
             }
-            else if ((num == 6))
+            else if (colorIndex == 6)
             {
-                this.s7.color = new Color(num8, num9, num10);
+                this.s7.color = new Color(red, green, blue);
             }
-            num++;
+            colorIndex++;
         }
         // Buttons past colorNumber are hidden. Only seven swatches exist, so colors beyond the
         // seventh are never shown.
-        if ((this.car.colorNumber > 0))
+        if (this.car.colorNumber > 0)
         {
             this.b1.active = true;
         }
@@ -658,7 +655,7 @@ public class PaintScene : MonoBehaviour
         {
             this.b1.active = false;
         }
-        if ((this.car.colorNumber > 1))
+        if (this.car.colorNumber > 1)
         {
             this.b2.active = true;
         }
@@ -666,7 +663,7 @@ public class PaintScene : MonoBehaviour
         {
             this.b2.active = false;
         }
-        if ((this.car.colorNumber > 2))
+        if (this.car.colorNumber > 2)
         {
             this.b3.active = true;
         }
@@ -674,7 +671,7 @@ public class PaintScene : MonoBehaviour
         {
             this.b3.active = false;
         }
-        if ((this.car.colorNumber > 3))
+        if (this.car.colorNumber > 3)
         {
             this.b4.active = true;
         }
@@ -682,7 +679,7 @@ public class PaintScene : MonoBehaviour
         {
             this.b4.active = false;
         }
-        if ((this.car.colorNumber > 4))
+        if (this.car.colorNumber > 4)
         {
             this.b5.active = true;
         }
@@ -690,7 +687,7 @@ public class PaintScene : MonoBehaviour
         {
             this.b5.active = false;
         }
-        if ((this.car.colorNumber > 5))
+        if (this.car.colorNumber > 5)
         {
             this.b6.active = true;
         }
@@ -698,7 +695,7 @@ public class PaintScene : MonoBehaviour
         {
             this.b6.active = false;
         }
-        if ((this.car.colorNumber > 6))
+        if (this.car.colorNumber > 6)
         {
             this.b7.active = true;
         }
@@ -711,31 +708,31 @@ public class PaintScene : MonoBehaviour
     public virtual void paint(GameObject sender)
     {
         SoundManager.instance.PlayClick();
-        if ((sender.name == "color1"))
+        if (sender.name == "color1")
         {
             this.index = 0;
         }
-        else if ((sender.name == "color2"))
+        else if (sender.name == "color2")
         {
             this.index = 1;
         }
-        else if ((sender.name == "color3"))
+        else if (sender.name == "color3")
         {
             this.index = 2;
         }
-        else if ((sender.name == "color4"))
+        else if (sender.name == "color4")
         {
             this.index = 3;
         }
-        else if ((sender.name == "color5"))
+        else if (sender.name == "color5")
         {
             this.index = 4;
         }
-        else if ((sender.name == "color6"))
+        else if (sender.name == "color6")
         {
             this.index = 5;
         }
-        else if ((sender.name == "color7"))
+        else if (sender.name == "color7")
         {
             this.index = 6;
         }
@@ -824,7 +821,7 @@ public class ProfileScene : MonoBehaviour
         this.frame++;
         // The panel is refreshed on each of the first nine frames after the screen is enabled, and
         // after that only in the render callbacks.
-        if ((this.frame < 10))
+        if (this.frame < 10)
         {
             this.Panel.Refresh();
             Debug.Log(RuntimeServices.op_Addition("..................................Profile frame: ", this.frame));
@@ -848,23 +845,21 @@ public class ProfileScene : MonoBehaviour
         this.Panel.Refresh();
         this.racewinLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.win), "/"), GeneralStat.totalgames);
         // A best time above 100 seconds means no time has been recorded, and "N/A" is shown.
-        if ((GeneralStat.best4time > 100f))
+        if (GeneralStat.best4time > 100f)
         {
             this.best4miletimeLabel.text = "N/A";
         }
         else
         {
-            float num = GeneralStat.best4time;
-            this.best4miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num.ToString("F3")), "s");
+            this.best4miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.best4time.ToString("F3")), "s");
         }
-        if ((GeneralStat.best2time > 100f))
+        if (GeneralStat.best2time > 100f)
         {
             this.best2miletimeLabel.text = "N/A";
         }
         else
         {
-            float num2 = GeneralStat.best2time;
-            this.best2miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num2.ToString("F3")), "s");
+            this.best2miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.best2time.ToString("F3")), "s");
         }
         this.totalCashEarndLabel.text = RuntimeServices.op_Addition(string.Empty, GeneralStat.totalcashearned);
         this.totalCoinsEarndLabel.text = RuntimeServices.op_Addition(string.Empty, GeneralStat.totalcoinsearned);
@@ -934,23 +929,21 @@ public class ProfileScene1 : MonoBehaviour
     {
         this.racewinLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.win), "/"), GeneralStat.totalgames);
         // A best time above 100 seconds means no time has been recorded, and "N/A" is shown.
-        if ((GeneralStat.best4time > 100f))
+        if (GeneralStat.best4time > 100f)
         {
             this.best4miletimeLabel.text = "N/A";
         }
         else
         {
-            float num = GeneralStat.best4time;
-            this.best4miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num.ToString("F3")), "s");
+            this.best4miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.best4time.ToString("F3")), "s");
         }
-        if ((GeneralStat.best2time > 100f))
+        if (GeneralStat.best2time > 100f)
         {
             this.best2miletimeLabel.text = "N/A";
         }
         else
         {
-            float num2 = GeneralStat.best2time;
-            this.best2miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num2.ToString("F3")), "s");
+            this.best2miletimeLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, GeneralStat.best2time.ToString("F3")), "s");
         }
         this.totalCashEarndLabel.text = RuntimeServices.op_Addition(string.Empty, GeneralStat.totalcashearned);
         this.totalCoinsEarndLabel.text = RuntimeServices.op_Addition(string.Empty, GeneralStat.totalcoinsearned);
@@ -986,11 +979,10 @@ public class QuickRaceBonus : MonoBehaviour
     /// </summary>
     public static float getCash(int level, int stage, MILETYPE mieltype)
     {
-        float result = 0f;
         // The table holds four entries per level, so index = (level - 1) * 4 + stage; level 2,
         // stage 3 reads entry 7 (3587.5). Levels start at 1 and stage must stay in 0..3, and the
         // forty entries cover levels 1 to 10. Init must run first or cash is null.
-        result = RuntimeServices.UnboxSingle(QuickRaceBonus.cash[(level - 1) * 4 + stage]);
+        float result = RuntimeServices.UnboxSingle(QuickRaceBonus.cash[(level - 1) * 4 + stage]);
         // Entries are stored as fractions, so the payout is rounded down to whole cash; for
         // example, 246.15384 becomes 246.
         result = Mathf.Floor(result);
@@ -1083,15 +1075,15 @@ public class QuickRaceOppoent : MonoBehaviour
             // Each level has three regular stages, so the bucket is (level - 1) * 3 + stage; level
             // 4, stage 2 uses bucket 11. The init method creates buckets 0 to 29, so the level
             // must stay within 1 to 10.
-            int num = (level - 1) * 3 + stage;
-            int length = QuickRaceOppoent.oppoents[num].length;
+            int bucket = (level - 1) * 3 + stage;
+            int length = QuickRaceOppoent.oppoents[bucket].length;
             // The int overload of Random.Range excludes its upper bound, so any pushed car can be
             // drawn. If nothing was added to this bucket, length is 0, index is 0, and reading the
             // empty Array fails.
             int index = Random.Range(0, length);
             Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(" get Oppoent ", level), " "), stage), " "), length), " "), index));
-            Debug.Log(RuntimeServices.op_Addition("........................................... get oppentent ", num));
-            result = QuickRaceOppoent.oppoents[num][index];
+            Debug.Log(RuntimeServices.op_Addition("........................................... get oppentent ", bucket));
+            result = QuickRaceOppoent.oppoents[bucket][index];
         }
         else
         {
@@ -1141,8 +1133,8 @@ public class QuickRaceOppoent : MonoBehaviour
     {
         // The bucket index must match the one in getOppoent; changing either formula alone would
         // make opponents land in buckets that are never read.
-        int num = (level - 1) * 3 + stage;
-        QuickRaceOppoent.oppoents[num].Push(new RealCar(-1, carindex, 0, skill, i0, i1, i2, i3, i4, i5));
+        int bucket = (level - 1) * 3 + stage;
+        QuickRaceOppoent.oppoents[bucket].Push(new RealCar(-1, carindex, 0, skill, i0, i1, i2, i3, i4, i5));
     }
 
     public virtual void Main()
