@@ -98,11 +98,9 @@ public class GarageScene  : MonoBehaviour
     /// </summary>
     public virtual void back()
     {
-        var ture = true;
-
         SoundManager.instance.PlayBack();
 
-        if(paintGameObject.active == ture) 
+        if(paintGameObject.active) 
         {
             paintGameObject.active = false;
             upgradGameObject.active = true;
@@ -220,7 +218,7 @@ public class GarageScene  : MonoBehaviour
         setColor();
         
         // Cars with a negative id never get a snapshot.
-        if(MyCarsManager.getCarNumber() > 0 && car.id >= 0 && !(CheckExists(string.Empty + car.id)) )
+        if(MyCarsManager.getCarNumber() > 0 && car.id >= 0 && !CheckExists(string.Empty + car.id))
         {
 
             new MessageSnapShot(MyCarsManager.getMyCar().id);
@@ -234,16 +232,16 @@ public class GarageScene  : MonoBehaviour
     /// </summary>
     public virtual void setColor()
     {
-        int cc = 0;
+        int color = 0;
         
         if(car.car.colorNumber > 1)
         {
             if(car.color >= 0)
             {
-                cc = car.color;
+                color = car.color;
             }
             
-            GameManager.ChangeColor(car.car.index , cc);
+            GameManager.ChangeColor(car.car.index , color);
         }
     }
 
