@@ -175,13 +175,13 @@ public class Info : MonoBehaviour{
     /// Only levels 0..9 have a sprite ("l0".."l9"). Any other value leaves the previous sprite
     /// showing.
     /// </summary>
-    public virtual  void setLevel (int gear) {
+    public virtual  void setLevel (int level) {
         
         string spriteName = "l";
 
-        if( gear >= 0 && gear <= 9)
+        if( level >= 0 && level <= 9)
         {
-            spriteName += gear ;
+            spriteName += level ;
             
             levelNumber.spriteName = spriteName;
             
@@ -272,9 +272,9 @@ public class Info : MonoBehaviour{
             
             weightDeltaNumber.active = true;
             
-            int truePower = (int) (currentDisplayCar.weight + dw) ;
+            int trueWeight = (int) (currentDisplayCar.weight + dw) ;
             
-            weightNumber.text = string.Empty + truePower.ToString("F0");
+            weightNumber.text = string.Empty + trueWeight.ToString("F0");
             
             weightDeltaNumber.text = string.Empty + dw;
             
@@ -292,7 +292,7 @@ public class Info : MonoBehaviour{
                 weightUpProgress.active = false;
                 
                 weightProgress.sliderValue = currentDisplayCar.weight / 4300.0F;
-                weightDownProgress.sliderValue = truePower / 4300.0F;
+                weightDownProgress.sliderValue = trueWeight / 4300.0F;
             }
             else
             {
@@ -305,7 +305,7 @@ public class Info : MonoBehaviour{
                 weightUpProgress.active = true;
                 
                 weightUpProgress.sliderValue = currentDisplayCar.weight / 4300.0F;
-                weightProgress.sliderValue = truePower / 4300.0F;
+                weightProgress.sliderValue = trueWeight / 4300.0F;
             }
             
             weightInd.MarkAsChanged();
@@ -330,9 +330,9 @@ public class Info : MonoBehaviour{
             
             gripDeltaNumber.active = true;
             
-            int truePower = (int) (currentDisplayCar.grip + dg) ;
+            int trueGrip = (int) (currentDisplayCar.grip + dg) ;
             
-            gripNumber.text = string.Empty + truePower.ToString("F0");
+            gripNumber.text = string.Empty + trueGrip.ToString("F0");
             
             gripDeltaNumber.text = string.Empty + dg;
             
@@ -348,7 +348,7 @@ public class Info : MonoBehaviour{
                 gripUpProgress.active = true;
                 
                 gripProgress.sliderValue = currentDisplayCar.grip / 18000.0F;
-                gripUpProgress.sliderValue = truePower / 18000.0F;
+                gripUpProgress.sliderValue = trueGrip / 18000.0F;
             }
             else
             {
@@ -361,7 +361,7 @@ public class Info : MonoBehaviour{
                 gripUpProgress.active = false;
                 
                 gripDownProgress.sliderValue = currentDisplayCar.grip / 18000.0F;
-                gripProgress.sliderValue = truePower / 18000.0F;
+                gripProgress.sliderValue = trueGrip / 18000.0F;
             }
             
             gripInd.MarkAsChanged();
