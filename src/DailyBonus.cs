@@ -149,16 +149,16 @@ public class DailyBonus : MonoBehaviour
 		long start_day = 0;
 		
 		System.DateTime time = System.DateTime.Now;
-		System.DateTime t = new System.DateTime(time.Year, time.Month, time.Day, 0, 0, 0, 0);
+		System.DateTime todayMidnight = new System.DateTime(time.Year, time.Month, time.Day, 0, 0, 0, 0);
 		
 		// The field t is 10,000,000, the number of DateTime ticks in one second, so lasttime is
 		// today's local midnight in whole seconds. The integer division stays in long, as a float
 		// holds these counts only to about an hour.
-		long lasttime = (long)((t.Ticks / this.t));
-		Debug.Log("DailyBounsData lastlogintime: " + t + " " + lasttime);
+		long lasttime = todayMidnight.Ticks / this.t;
+		Debug.Log("DailyBounsData lastlogintime: " + todayMidnight + " " + lasttime);
 		
 		// This is the current local time in whole seconds, on the same scale as lasttime.
-		long now = (long)((time.Ticks / this.t));
+		long now = time.Ticks / this.t;
 		Debug.Log("DailyBounsData now: " + time + " " + now);
 		
 		int dayBonus = bonusday;
@@ -167,11 +167,11 @@ public class DailyBonus : MonoBehaviour
 		{
 			// The stored "llt" value is in ticks (seconds times t), so it can be rebuilt directly
 			// as a DateTime.
-			System.DateTime dayStart = new System.DateTime(lastlogintime);
-			System.DateTime st = new System.DateTime(dayStart.Year, dayStart.Month, dayStart.Day, 0, 0, 0, 0);
+			System.DateTime lastLogin = new System.DateTime(lastlogintime);
+			System.DateTime lastLoginMidnight = new System.DateTime(lastLogin.Year, lastLogin.Month, lastLogin.Day, 0, 0, 0, 0);
 			// start_day is local midnight of the last login day, in seconds.
-			start_day = (long)((st.Ticks / this.t));
-			Debug.Log("DailyBounsData start_day: " + st + " " + start_day);
+			start_day = lastLoginMidnight.Ticks / this.t;
+			Debug.Log("DailyBounsData start_day: " + lastLoginMidnight + " " + start_day);
 			// start_day is passed as m_last_open_time, so this is a new day once now passes
 			// start_day + 86400, the next midnight.
 			if (is_new_day(now, lasttime, start_day))
