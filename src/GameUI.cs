@@ -89,47 +89,40 @@ public class GameUI : UnityEngine.MonoBehaviour {
       // interval average.
       this.accum += UnityEngine.Time.timeScale / UnityEngine.Time.deltaTime;
       ++this.frames;
-      if (this.timeleft <= (double)0) {
+      if (this.timeleft <= 0) {
         this.cc += (int)(this.accum / this.frames);
         ++this.cf;
         this.timeleft = this.updateInterval;
-        this.accum = (float)0;
+        this.accum = 0;
         this.frames = 0;
-      } else {
       }
-    } else {
     }
     if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Escape)) {
       // The dialog is created once, then only reactivated on later presses.
       if (this.diaog == null) {
         this.diaog = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("scene/GameDialog"));
-      } else {
       }
       this.diaog.active = true;
-    } else {
     }
     // Once the player reaches the end line this stops all gauge updates, but Escape above still
     // works.
     if (!this.needUpdate) {
       return;
-    } else {
     }
     if (this.isShowHint == f) {
       this.hintStartTime += UnityEngine.Time.deltaTime;
       // A launch or shift hint stays visible for 1.2 seconds after it is shown.
       if (this.hintStartTime > 1.2f) {
-        this.hintStartTime = (float)0;
+        this.hintStartTime = 0;
         this.isShowHint = false;
         this.hint.active = false;
-      } else {
       }
-    } else {
     }
     if (this.isStart == f) {
       this.deltaTime += UnityEngine.Time.deltaTime;
       // Subtracting one second instead of zeroing keeps the leftover time, so the light steps do
       // not drift later each second.
-      if (this.deltaTime > (double)1) {
+      if (this.deltaTime > 1) {
         ++this.dengIndex;
         --this.deltaTime;
         if (this.dengIndex == 1) {
@@ -148,25 +141,20 @@ public class GameUI : UnityEngine.MonoBehaviour {
           this.timeLabel.active = true;
           this.time.active = true;
         }
-      } else {
       }
-    } else {
     }
     // Sprites are only touched when a value changes, so they are not marked dirty every frame.
     if (this.nowmph != this.playerVehicle.mph) {
       this.setMph((int)this.playerVehicle.mph);
       this.nowmph = (int)this.playerVehicle.mph;
-    } else {
     }
     if (this.gearn != this.playerVehicle.gear) {
       this.setGearSprite(this.playerVehicle.gear);
       this.gearn = this.playerVehicle.gear;
-    } else {
     }
     if (this.rpmNow != this.playerVehicle.rpm) {
       this.rpmNow = (int)this.playerVehicle.rpm;
       this.setRpm(this.playerVehicle.rpm);
-    } else {
     }
     // Floor rather than round: 12.347 shows as 12.34, not 12.35.
     this.time.text = string.Empty + (UnityEngine.Mathf.Floor(this.playerVehicle.time * 100) / 100f).ToString("F2");
@@ -177,32 +165,28 @@ public class GameUI : UnityEngine.MonoBehaviour {
     this.oppProgressValue = opprate;
     this.setOpp(opprate);
     if (this.playerVehicle.nitroAvailable) {
-      this.nitroP = (float)1;
+      this.nitroP = 1;
     } else {
       // The remaining share of the burn. For example, 1.5 s into a 3 s burn gives 0.5.
       this.nitroP = 1 - UnityEngine.Mathf.Clamp01((this.playerVehicle.time - this.playerVehicle.nitroStartTime) / this.playerVehicle.nitroDuration);
     }
     // Once the bar reaches zero it is left at its last positive value.
-    if (!(this.nitroP <= (double)0)) {
+    if (!(this.nitroP <= 0)) {
       this.niroProgress.sliderValue = this.nitroP;
-    } else {
     }
     if (this.playerVehicle.wheelSpin == f) {
       if (!this.slip.active) {
         this.slip.active = true;
-      } else {
       }
     } else
     if (this.slip.active == f) {
       this.slip.active = false;
-    } else {
     }
     // The shift zones are redrawn only when the gear changes. oldGear starts at 0, so the first
     // run is on entering first gear.
     if (this.oldGear != this.playerVehicle.gear) {
       if ((double)this.playerVehicle.gear > 0 && !this.blueLabel.active) {
         this.blueLabel.active = true;
-      } else {
       }
       this.rotaRed2((float)this.minRed, (float)this.maxRed);
       // Green is the optimal shift band, lower to upper, clamped to the rev limit.
@@ -210,11 +194,9 @@ public class GameUI : UnityEngine.MonoBehaviour {
       this.maxGreen = (int)this.playerVehicle.optimalShiftRPMupper[this.playerVehicle.gear - 1];
       if (!(this.maxGreen <= this.maxRpm)) {
         this.maxGreen = (int)this.maxRpm;
-      } else {
       }
       if (!(this.minGreen <= this.maxRpm)) {
         this.minGreen = (int)this.maxRpm;
-      } else {
       }
       this.rotaGreen((float)this.minGreen, (float)this.maxGreen);
       // Blue is the early band, lower2 up to the green lower bound, so the two bands share an
@@ -223,11 +205,9 @@ public class GameUI : UnityEngine.MonoBehaviour {
       this.maxBlue = (int)this.playerVehicle.optimalShiftRPMlower[this.playerVehicle.gear - 1];
       if (!(this.maxBlue <= this.maxRpm)) {
         this.maxBlue = (int)this.maxRpm;
-      } else {
       }
       if (!(this.minBlue <= this.maxRpm)) {
         this.minBlue = (int)this.maxRpm;
-      } else {
       }
       this.rotaBlue((float)this.minBlue, (float)this.maxBlue);
       this.oldGear = this.playerVehicle.gear;
@@ -237,7 +217,6 @@ public class GameUI : UnityEngine.MonoBehaviour {
       } else {
         this.throttle.active = true;
       }
-    } else {
     }
     // In gear 0 only green (launch band) and red are lit. In gear, blue is tested before green, so
     // an rpm exactly on the shared bound shows blue.
@@ -267,7 +246,6 @@ public class GameUI : UnityEngine.MonoBehaviour {
       // band.
       if (this.isFirstTime && !this.hand2.active) {
         this.hand2.active = true;
-      } else {
       }
     } else
     if (this.rpmNow >= this.minRed) {
@@ -312,28 +290,25 @@ public class GameUI : UnityEngine.MonoBehaviour {
   /// Piecewise linear lookup in the angle table. For example, 13.5° lies between 9→0.347 and
   /// 18→0.388, giving 0.347 + 0.041·4.5/9 ≈ 0.3675.
   /// </summary>
-  public virtual float  getFillRate(float f) {
-    if (!(f >= (double)0)) {
-      f = (float)0;
-    } else {
+  public virtual float  getFillRate(float angle) {
+    if (!(angle >= 0)) {
+      angle = 0;
     }
     // Angles above 180 are pulled into the last segment.
-    if (!(f <= 180)) {
-      f = (float)179;
-    } else {
+    if (!(angle <= 180)) {
+      angle = 179;
     }
-    int num = map1.Count;
-    for (int i = 0; i < num - 1; ++i) {
+    int count = map1.Count;
+    for (int i = 0; i < count - 1; ++i) {
       float v1a = (float)map1[i];
       float v1b = (float)map1[i + 1];
       float v2a = (float)map2[i];
       float v2b = (float)map2[i + 1];
-      if (f < v1b) {
-        return v2a + (v2b - v2a) * (f - v1a) / (v1b - v1a);
-      } else {
+      if (angle < v1b) {
+        return v2a + (v2b - v2a) * (angle - v1a) / (v1b - v1a);
       }
     }
-    return (float)0;
+    return 0;
   }
   public virtual void  Start() {
     this.Init();
@@ -343,7 +318,7 @@ public class GameUI : UnityEngine.MonoBehaviour {
     this.hint.active = false;
     this.result.active = false;
     this.diaog = null;
-    this.rpmRotate = (float)90;
+    this.rpmRotate = 90;
     this.greenrpmRotate = 0;
     this.bluerpmRotate = 0;
     this.oldGear = 0;
@@ -361,8 +336,8 @@ public class GameUI : UnityEngine.MonoBehaviour {
       this.hand2.active = false;
       this.calFps = false;
     }
-    this.playerVehicle = ((Vehicle)((UnityEngine.GameObject)UnityEngine.GameObject.FindWithTag("Player")).GetComponent("Vehicle"));
-    this.opponentVehicle = ((Vehicle)((UnityEngine.GameObject)UnityEngine.GameObject.FindWithTag("Opponent")).GetComponent("Vehicle"));
+    this.playerVehicle = (Vehicle)UnityEngine.GameObject.FindWithTag("Player").GetComponent("Vehicle");
+    this.opponentVehicle = (Vehicle)UnityEngine.GameObject.FindWithTag("Opponent").GetComponent("Vehicle");
     this.maxRpm = this.playerVehicle.maxRPM;
     // The dial top is the next thousand above the rev limit, at least 7000 and at most 10000. For
     // example, 5800→7000, 6500→8000, 7000→8000.
@@ -405,7 +380,6 @@ public class GameUI : UnityEngine.MonoBehaviour {
     this.maxGreen = (int)(this.playerVehicle.maxTorqueRPM + 1000);
     if (!(this.maxGreen <= this.maxRpm)) {
       this.maxGreen = (int)this.maxRpm;
-    } else {
     }
     // Red runs from the rev limit to the dial top. For example, 7000 on an 8000 dial is
     // 1000/8000·180 = 22.5°.
@@ -423,9 +397,9 @@ public class GameUI : UnityEngine.MonoBehaviour {
     }
     this.hasDengStart = false;
     this.isStart = false;
-    this.deltaTime = (float)0;
+    this.deltaTime = 0;
     this.dengIndex = 0;
-    this.hintStartTime = (float)0;
+    this.hintStartTime = 0;
     this.isShowHint = false;
     Messenger.instance.Listen("ReachEndLine", this.gameObject);
     Messenger.instance.Listen("GameFinish", this.gameObject);
@@ -454,17 +428,14 @@ public class GameUI : UnityEngine.MonoBehaviour {
   public virtual void  _GameFinish(MessageGameFinish msg) {
     if (this.diaog != null) {
       this.diaog.active = false;
-    } else {
     }
     this.ResultScene.active = true;
     if (this.calFps) {
       // A mean below 50 fps on the first run suggests the settings dialog.
-      float ff = (float)this.cc / this.cf;
-      if (!(ff >= 50)) {
+      float fps = (float)this.cc / this.cf;
+      if (!(fps >= 50)) {
         MessageShowDialog instance = new MessageShowDialog(DialogType.HINT_SETTINGS);
-      } else {
       }
-    } else {
     }
     this.UIScene.active = false;
     this.ENVIRONMENT.active = false;
@@ -472,7 +443,7 @@ public class GameUI : UnityEngine.MonoBehaviour {
   public virtual void  _StartStates(MessageStartStates msg) {
     if (msg.state == 0) {
       this.hint.active = false;
-      this.hintStartTime = (float)0;
+      this.hintStartTime = 0;
       this.isShowHint = false;
     } else {
       this.hint.active = true;
@@ -482,18 +453,17 @@ public class GameUI : UnityEngine.MonoBehaviour {
       } else
       if (msg.state == 2) {
         this.hint.spriteName = "perfect-launch";
-      } else {
       }
       this.hint.MakePixelPerfect();
       this.hint.MarkAsChanged();
-      this.hintStartTime = (float)0;
+      this.hintStartTime = 0;
       this.isShowHint = true;
     }
   }
   public virtual void  _GearShifted(MessageGearShifted msg) {
     if (msg.state == 0) {
       this.hint.active = false;
-      this.hintStartTime = (float)0;
+      this.hintStartTime = 0;
       this.isShowHint = false;
     } else {
       this.hint.active = true;
@@ -505,11 +475,10 @@ public class GameUI : UnityEngine.MonoBehaviour {
       } else
       if (msg.state == 3) {
         this.hint.spriteName = "last-shift";
-      } else {
       }
       this.hint.MakePixelPerfect();
       this.hint.MarkAsChanged();
-      this.hintStartTime = (float)0;
+      this.hintStartTime = 0;
       this.isShowHint = true;
     }
   }
@@ -519,20 +488,18 @@ public class GameUI : UnityEngine.MonoBehaviour {
   /// mar: on an 8000 dial, mar 6000 gives (1−0.75)·180 = 45°.
   /// </summary>
   public virtual void  rotaBlue(float mir, float mar) {
-    float sunny = (mar - mir) / this.displayMaxRPM;
-    float blueDegree = sunny * 180;
+    float share = (mar - mir) / this.displayMaxRPM;
+    float blueDegree = share * 180;
     this.blueLabel.sliderValue = this.getFillRate(blueDegree);
-    float final = (1 - mar / this.displayMaxRPM) * 180;
-    float needRotate = final;
+    float needRotate = (1 - mar / this.displayMaxRPM) * 180;
     this.blueLabel.transform.Rotate(new UnityEngine.Vector3(0, 0, -1 * this.bluerpmRotate + needRotate));
     this.bluerpmRotate = needRotate;
   }
   public virtual void  rotaGreen(float mir, float mar) {
-    float sunny = (mar - mir) / this.displayMaxRPM;
-    float greenDegree = sunny * 180;
+    float share = (mar - mir) / this.displayMaxRPM;
+    float greenDegree = share * 180;
     this.greenLabel.sliderValue = this.getFillRate(greenDegree);
-    float final = (1 - mar / this.displayMaxRPM) * 180;
-    float needRotate = final;
+    float needRotate = (1 - mar / this.displayMaxRPM) * 180;
     this.greenLabel.transform.Rotate(new UnityEngine.Vector3(0, 0, -1 * this.greenrpmRotate + needRotate));
     this.greenrpmRotate = needRotate;
   }
@@ -540,33 +507,31 @@ public class GameUI : UnityEngine.MonoBehaviour {
   /// No rotation is needed because the red arc always ends at the dial top.
   /// </summary>
   public virtual void  rotaRed2(float mir, float mar) {
-    float sunny = (mar - mir) / this.displayMaxRPM;
-    float redDegree = sunny * 180;
+    float share = (mar - mir) / this.displayMaxRPM;
+    float redDegree = share * 180;
     this.redLabel.sliderValue = this.getFillRate(redDegree);
   }
   public virtual void  rotaRed(float mir, float mar) {
-    float sunny = 1 - (mar - mir) / this.displayMaxRPM;
-    float rrr = sunny / 90 / 0.0174532924f;
-    rrr = 1 - rrr;
-    float rate = sunny * 0.0174532924f / 3.14159274f * 2;
-    float b = UnityEngine.Mathf.Clamp01(rate);
-    b = 1f - b;
-    b *= 1.5707963705063f;
-    this.redLabel.sliderValue = rrr;
+    float share = 1 - (mar - mir) / this.displayMaxRPM;
+    float fill = share / 90 / 0.0174532924f;
+    fill = 1 - fill;
+    float rate = share * 0.0174532924f / UnityEngine.Mathf.PI * 2;
+    float angle = UnityEngine.Mathf.Clamp01(rate);
+    angle = 1f - angle;
+    angle *= 1.5707963705063f;
+    this.redLabel.sliderValue = fill;
   }
   public virtual void  OnEnable() {
   }
   public virtual void  pause() {
     if (this.diaog == null) {
       this.diaog = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("scene/GameDialog"));
-    } else {
     }
     this.diaog.active = true;
   }
   public virtual void  niro() {
     if (this.playerVehicle.nitroAvailable) {
       MessageButtonClick instance = new MessageButtonClick("Nitro");
-    } else {
     }
   }
   public virtual void  throttlePressed() {
@@ -578,11 +543,9 @@ public class GameUI : UnityEngine.MonoBehaviour {
       this.redGreenLight.spriteName = "deng1";
       this.redGreenLight.MarkAsChanged();
       this.dengIndex = 0;
-    } else {
     }
     if (this.isFirstTime) {
       this.hand1.active = false;
-    } else {
     }
     MessageThrottleDown instance = new MessageThrottleDown();
   }
@@ -598,7 +561,6 @@ public class GameUI : UnityEngine.MonoBehaviour {
       this.hand2.active = false;
       UnityEngine.PlayerPrefs.SetInt("ft", 1);
       UnityEngine.PlayerPrefs.Save();
-    } else {
     }
     MessageButtonClick instance = new MessageButtonClick("UpShift");
   }
@@ -611,7 +573,6 @@ public class GameUI : UnityEngine.MonoBehaviour {
       gearName = gearName + gear;
       this.gearSprite.spriteName = gearName;
       this.gearSprite.MarkAsChanged();
-    } else {
     }
   }
   public virtual void  setOpp(float f) {
@@ -643,7 +604,6 @@ public class GameUI : UnityEngine.MonoBehaviour {
       gearName = gearName + m;
       sprite.spriteName = gearName;
       sprite.MarkAsChanged();
-    } else {
     }
   }
   /// <summary>
@@ -651,8 +611,8 @@ public class GameUI : UnityEngine.MonoBehaviour {
   /// turns by the difference from the stored angle.
   /// </summary>
   public virtual void  setRpm(float rpm) {
-    float sunny = rpm / this.displayMaxRPM;
-    float zhenDegree = sunny * 180;
+    float share = rpm / this.displayMaxRPM;
+    float zhenDegree = share * 180;
     float final = -90 + zhenDegree;
     float needRotate = this.rpmRotate - final;
     this.rpmRotate = final;
