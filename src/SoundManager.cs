@@ -47,7 +47,7 @@ public class SoundManager : MonoBehaviour
 	{
 		// A second copy, such as one in a reloaded menu scene, removes itself so that only one set
 		// of sources ever plays.
-		if (((null != instance) && (this != instance)))
+		if ((null != instance) && (this != instance))
 		{
 			UnityEngine.Object.DestroyObject(gameObject);
 		}
@@ -69,11 +69,11 @@ public class SoundManager : MonoBehaviour
 		spinf2 = 0.3f;
 		// Music, tyre loop, win/lose and nitro each get their own source so each can be stopped
 		// alone. Short effects all share OnShotSource.
-		bgmSource = ((AudioSource)(gameObject.AddComponent(typeof(AudioSource))));
-		OnShotSource = ((AudioSource)(gameObject.AddComponent(typeof(AudioSource))));
-		wheelSource = ((AudioSource)(gameObject.AddComponent(typeof(AudioSource))));
-		winloseSource = ((AudioSource)(gameObject.AddComponent(typeof(AudioSource))));
-		nitroSource = ((AudioSource)(gameObject.AddComponent(typeof(AudioSource))));
+		bgmSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+		OnShotSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+		wheelSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+		winloseSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+		nitroSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
 		winloseSource.playOnAwake = false;
 		winloseSource.loop = false;
 		bgmSource.playOnAwake = false;
@@ -89,23 +89,23 @@ public class SoundManager : MonoBehaviour
 		// happens once, because Init runs only on the surviving instance.
 		if (0 != UnityEngine.Random.Range(0, 2))
 		{
-			bgm = ((AudioClip)(Resources.Load("Sound/bgm")));
+			bgm = (AudioClip)Resources.Load("Sound/bgm");
 		}
 		else
 		{
-			bgm = ((AudioClip)(Resources.Load("Sound/bgm2")));
+			bgm = (AudioClip)Resources.Load("Sound/bgm2");
 		}
-		engineStart = ((AudioClip)(Resources.Load("Sound/engine_start")));
-		click = ((AudioClip)(Resources.Load("Sound/click")));
-		back = ((AudioClip)(Resources.Load("Sound/click2")));
-		chooseCar = ((AudioClip)(Resources.Load("Sound/chooseCar")));
-		winlose = ((AudioClip)(Resources.Load("Sound/winlose")));
-		passby = ((AudioClip)(Resources.Load("Sound/passby2")));
-		upshift = ((AudioClip)(Resources.Load("Sound/upshift")));
-		downshift = ((AudioClip)(Resources.Load("Sound/downshift")));
-		nitro = ((AudioClip)(Resources.Load("Sound/nitro")));
-		wheel = ((AudioClip)(Resources.Load("Sound/tires_1")));
-		purchase = ((AudioClip)(Resources.Load("Sound/purchase")));
+		engineStart = (AudioClip)Resources.Load("Sound/engine_start");
+		click = (AudioClip)Resources.Load("Sound/click");
+		back = (AudioClip)Resources.Load("Sound/click2");
+		chooseCar = (AudioClip)Resources.Load("Sound/chooseCar");
+		winlose = (AudioClip)Resources.Load("Sound/winlose");
+		passby = (AudioClip)Resources.Load("Sound/passby2");
+		upshift = (AudioClip)Resources.Load("Sound/upshift");
+		downshift = (AudioClip)Resources.Load("Sound/downshift");
+		nitro = (AudioClip)Resources.Load("Sound/nitro");
+		wheel = (AudioClip)Resources.Load("Sound/tires_1");
+		purchase = (AudioClip)Resources.Load("Sound/purchase");
 		bgmSource.clip = bgm;
 		wheelSource.clip = wheel;
 		winloseSource.clip = winlose;
@@ -134,7 +134,7 @@ public class SoundManager : MonoBehaviour
 	{
 		// Only "gamefinish" acts. It re-allows Reset so music follows the settings again after a
 		// race.
-		if(("gamefinish" == msg.soundName)){
+		if("gamefinish" == msg.soundName){
 			sceneflag = true;
 			Reset();
 		}
@@ -142,7 +142,7 @@ public class SoundManager : MonoBehaviour
 	
 	public virtual void _ShowEnd()
 	{
-		playerV = ((Vehicle)(GameObject.Find("Player").GetComponent<Vehicle>()));
+		playerV = GameObject.Find("Player").GetComponent<Vehicle>();
 	}
 	
 	public virtual void _StartGame()
@@ -171,7 +171,7 @@ public class SoundManager : MonoBehaviour
 	{
 		// On entering the race scene, music fades out and the tyre loop is restored to full volume
 		// after _ReachEndLine zeroed it.
-		if((Application.loadedLevelName == "GameScene")){
+		if(Application.loadedLevelName == "GameScene"){
 			sceneflag = false;
 			StartCoroutine(TurnOffBgm());
 			wheelSource.volume = 1f;
@@ -180,7 +180,7 @@ public class SoundManager : MonoBehaviour
 	
 	public virtual IEnumerator TurnOnBgm()
 	{
-		if(!((null != bgmSource)))
+		if(!(null != bgmSource))
 		{
 			yield break;
 		}
@@ -188,9 +188,9 @@ public class SoundManager : MonoBehaviour
 		float volume = bgmSource.volume;
 		// This rises 0.5 per second, so a fade from 0 takes about 1.4 s. It ends by jumping to 1,
 		// not stopping at 0.7.
-		while ((volume <= 0.7f))
+		while (volume <= 0.7f)
 		{
-			volume += (0.5f * Time.deltaTime);
+			volume += 0.5f * Time.deltaTime;
 			bgmSource.volume = volume;
 			yield return null;
 		}
@@ -199,16 +199,16 @@ public class SoundManager : MonoBehaviour
 	
 	public virtual IEnumerator TurnOffBgm()
 	{
-		if(!((null != bgmSource)))
+		if(!(null != bgmSource))
 		{
 			yield break;
 		}
 		float volume = bgmSource.volume;
 		// The loop ends as soon as sceneflag is true. Reset only runs when it is true, so a stop
 		// requested from Reset cuts the music at once with no fade.
-		while (((0 <= volume) && (false == sceneflag)))
+		while ((0 <= volume) && (false == sceneflag))
 		{
-			volume -= (0.5f * Time.deltaTime);
+			volume -= 0.5f * Time.deltaTime;
 			bgmSource.volume = volume;
 			yield return null;
 		}
@@ -297,7 +297,7 @@ public class SoundManager : MonoBehaviour
 	
 	public virtual IEnumerator Vibrate(float duration)
 	{
-		while ((0 < duration))
+		while (0 < duration)
 		{
 			Handheld.Vibrate();
 			duration -= Time.deltaTime;
@@ -413,11 +413,11 @@ public class SoundManager : MonoBehaviour
 		sound = SettingsScene.GetSound();
 		music = SettingsScene.GetMusic();
 		vibenabled = SettingsScene.GetVibrate();
-		if((null != bgmSource))
+		if(null != bgmSource)
 		{
 			if(music)
 			{
-				if((false == bgmSource.isPlaying))
+				if(false == bgmSource.isPlaying)
 				{
 					StartCoroutine(TurnOnBgm());
 				}
@@ -433,24 +433,24 @@ public class SoundManager : MonoBehaviour
 	{
 		// Loops only the middle of the tyre clip. For a 2 s clip, passing 1.4 s jumps back to 0.6
 		// s, and each jump switches the pitch variant.
-		if((wheelSource.time > (wheelSource.clip.length * spinf1)))
+		if(wheelSource.time > (wheelSource.clip.length * spinf1))
 		{
-			wheelSource.time = (wheelSource.clip.length * spinf2);
-			wheelphase = (!wheelphase);
+			wheelSource.time = wheelSource.clip.length * spinf2;
+			wheelphase = !wheelphase;
 		}
-		if((null != playerV))
+		if(null != playerV)
 		{
 			if(wheelphase)
 			{
 				// rpm/maxRPM of 0 to 1 gives pitch 0.5 to 0.7 and volume 0.3 to 0.5. The other
 				// phase is 0.02 lower in pitch, so repeats sound less identical.
-				wheelSource.pitch = (((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.5f);
-				wheelSource.volume = (((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.3f);
+				wheelSource.pitch = ((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.5f;
+				wheelSource.volume = ((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.3f;
 			}
 			else
 			{
-				wheelSource.pitch = (((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.48f);
-				wheelSource.volume = (((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.3f);
+				wheelSource.pitch = ((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.48f;
+				wheelSource.volume = ((playerV.rpm / playerV.maxRPM) * 0.2f) + 0.3f;
 			}
 		}
 	}
