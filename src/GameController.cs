@@ -186,8 +186,8 @@ public class GameController : MonoBehaviour
 	
 	public virtual void  _EnterScene (MessageEnterScene msg){
 		
-		SceneType temp = (SceneType)GameController.getNowScene();
-		if (temp == msg.scene)
+		SceneType nowScene = (SceneType)GameController.getNowScene();
+		if (nowScene == msg.scene)
 			return;
 		
 		int index = -1;
@@ -654,7 +654,7 @@ public class GameController : MonoBehaviour
 			GameManager.ChangeColor(carindex, (SceneType)getNowScene() == SceneType.GARAGE && MyCarsManager.getCarNumber() > 0 ? MyCarsManager.getMyCar().color : 0);
 		
 		//show car logo
-		GameObject logo = (GameObject)GameObject.FindWithTag("boothlogo");
+		GameObject logo = GameObject.FindWithTag("boothlogo");
 		if(logo.renderer.material.HasProperty("_MainTex")){	
 			logo.renderer.material.SetTexture("_MainTex",Resources.Load("logo/"+ DRCarManager.getCar(carindex).brand) as Texture );
 		}
