@@ -100,7 +100,7 @@ public class GameSceneScript : MonoBehaviour
 
         // Multiplayer needs "action" and "time" in the setup, and "sr" and "re" later. The casts
         // and unboxing fail if those keys are missing.
-        if (RuntimeServices.EqualityOperator(2, gameinfo["g"]))
+        if (RuntimeServices.EqualityOperator((int)RACETYPE.MULTIPLAYER, gameinfo["g"]))
         {
             Debug.Log("multiplayer");
             action = (ArrayList) gameinfo["action"];
@@ -117,7 +117,7 @@ public class GameSceneScript : MonoBehaviour
 
         if (GameManager.instance)
         {
-            if (RuntimeServices.EqualityOperator(0, gameinfo["g"]))
+            if (RuntimeServices.EqualityOperator((int)RACETYPE.QUICKRACE, gameinfo["g"]))
             {
                 // The stored skill is floored at 0. A negative "s" becomes 0, and positive values
                 // pass through unchanged.
@@ -127,7 +127,7 @@ public class GameSceneScript : MonoBehaviour
                     GameManager.instance.SetOppSkill(0);
                 }
             }
-            else if (RuntimeServices.EqualityOperator(4, gameinfo["g"]))
+            else if (RuntimeServices.EqualityOperator((int)RACETYPE.TUTORIAL, gameinfo["g"]))
             {
                 Debug.Log("...............Tutorial");
                 GameManager.instance.SetOppSkill(4);
