@@ -189,10 +189,9 @@ public class MultiPlayerRaceScene : MonoBehaviour {
             yield break;
         }
      
-     	string kw = www.text;   
         // A reply that is not a JSON object leaves gameinfo null, and the lookup that follows
         // throws.
-        Hashtable gameinfo = MiniJSON.jsonDecode(kw) as Hashtable;
+        Hashtable gameinfo = MiniJSON.jsonDecode(www.text) as Hashtable;
         Hashtable carHash = gameinfo["c"] as Hashtable;
 		RealCar oppCar = new RealCar(carHash);
 		
@@ -203,17 +202,16 @@ public class MultiPlayerRaceScene : MonoBehaviour {
 		float resulttime = Convert.ToSingle(gameinfo["re"]);
 		
 		UnityScript.Lang.Array actions = new UnityScript.Lang.Array();
-		foreach(object k in (IEnumerable)gameinfo["a"]){
-			int m = Convert.ToInt32(k);
-			actions.Push(m);
+		foreach(object entry in (IEnumerable)gameinfo["a"]){
+			actions.Push(Convert.ToInt32(entry));
 		} 
 		
 		UnityScript.Lang.Array times = new UnityScript.Lang.Array();
-		foreach(object k in (IEnumerable)gameinfo["t"]){
-			float m = Convert.ToSingle(k);
+		foreach(object entry in (IEnumerable)gameinfo["t"]){
+			float seconds = Convert.ToSingle(entry);
 			// Times arrive in seconds and are converted to milliseconds here, like the result time
 			// below.
-			times.Push((int)(m * 1000));
+			times.Push((int)(seconds * 1000));
 		} 
 				
 		GameInfo info;
