@@ -92,8 +92,7 @@ public
 	{
 		// The tag is switched to "SnapTarget" so SetPosition finds this object, then restored
 		// afterwards.
-		string oldtag = null;
-		oldtag = t.tag;
+		string oldtag = t.tag;
 		t.tag = "SnapTarget";
 		foreach (Transform child in t.transform)
 		{
@@ -153,9 +152,7 @@ public
 		
 		Texture2D	snapshot = null;
 		RenderTexture snapshotRenderTexture = null;
-		Vector2 resolution;
-		resolution = new Vector2();
-		resolution = new Vector2(260, 260);
+		Vector2 resolution = new Vector2(260, 260);
 		
 		if (save)
 			snapshotRenderTexture = new RenderTexture((int)resolution.x, (int)resolution.y, 24, RenderTextureFormat.ARGB32);
@@ -212,10 +209,8 @@ public
 	{
 		Texture2D	snapshot = null;
 		RenderTexture snapshotRenderTexture = null;
-		Vector2 resolution;
-		resolution = new Vector2();
 		// Renders at 2048x1536, and the file name takes a random number between 0 and 100.
-		resolution = new Vector2(2048, 1536);
+		Vector2 resolution = new Vector2(2048, 1536);
 		
 		snapshotRenderTexture = new RenderTexture((int)resolution.x, (int)resolution.y, 24, RenderTextureFormat.ARGB32);
 
