@@ -53,10 +53,10 @@ public class MyCarsManager{
 		// A stored value that is not a JSON array makes mycarList null, and the loop throws.
 		ArrayList mycarList = MiniJSON.jsonDecode(mycarString) as ArrayList;
 		Console.WriteLine(mycarList);
-		foreach(object oo in mycarList){
-			Hashtable o = oo as Hashtable;
-			RealCar rc = new RealCar(o);
-			myCarList.Push(new RealCar(o));
+		foreach(object entry in mycarList){
+			Hashtable carHash = entry as Hashtable;
+			RealCar rc = new RealCar(carHash);
+			myCarList.Push(new RealCar(carHash));
 		}
 		
 	}
@@ -82,8 +82,8 @@ public class MyCarsManager{
 		return myCarList.Count;
 	}
 	
-	static public void setMyCarIndex(int ii){
-		myCarIndex = ii;
+	static public void setMyCarIndex(int index){
+		myCarIndex = index;
 		myCar = (RealCar)myCarList[myCarIndex];
 		PlayerPrefs.SetInt("mycarid", myCar.id);
 		PlayerPrefs.Save();
@@ -91,9 +91,7 @@ public class MyCarsManager{
 	
 	static public void addCar(int carindex){
 		
-		RealCar rc = null;
-		
-		rc = new RealCar(carindex);
+		RealCar rc = new RealCar(carindex);
 		// The id is taken before the counter is incremented.
 		rc.id = carid;
 		carid ++;
@@ -131,18 +129,16 @@ public class MyCarsManager{
 		UnityScript.Lang.Array mycarString = new UnityScript.Lang.Array();
 		mycarString.Push("[");
 		
-		bool iinit = false;
+		bool first = false;
 		foreach(object o in myCarList){
 			RealCar car = o as RealCar;
-			if(iinit) mycarString.Push(",");
-			iinit = true;
+			if(first) mycarString.Push(",");
+			first = true;
 			mycarString.Push(car.toJson());
 		}
 		mycarString.Push("]");
 		
-		string k = mycarString.join(String.Empty);
-		
-		PlayerPrefs.SetString("mycars", k);
+		PlayerPrefs.SetString("mycars", mycarString.join(String.Empty));
 	}
 	
 	static public bool hasLeftCar(){
