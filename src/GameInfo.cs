@@ -202,14 +202,14 @@ public class GameInfo
         // first only means "an element has already been written", so a comma goes before every
         // element after the first.
         bool first = false;
-        foreach( int  action3 in action)
+        foreach( int  act in action)
         {
             if(first)
             {
                 actionJsonArray.Push(",");
             }
             first = true;
-            actionJsonArray.Push(action3);
+            actionJsonArray.Push(act);
         }
         
         actionJsonArray.Push("]");
@@ -227,14 +227,14 @@ public class GameInfo
         timeJsonArray.Push("[");
         
         bool first = false;
-        foreach(int  ttt  in time)
+        foreach(int  t  in time)
         {
             if(first)
             {
                 timeJsonArray.Push(",");
             }
             first = true;
-            timeJsonArray.Push(ttt);
+            timeJsonArray.Push(t);
         }
         
         timeJsonArray.Push("]");
