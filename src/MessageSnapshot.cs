@@ -6,9 +6,9 @@ using UnityEngine;
 [System.Serializable]
 public class MessageSnapShot : Message {
 	public int carid;
-	public MessageSnapShot (int ii)
+	public MessageSnapShot (int carId)
 		: base ("SnapShot")
 	{
-		carid = ii;
+		carid = carId;
 	}
 }

@@ -180,8 +180,8 @@ public class MessageReachEndLine : Message{
 public class MessageSelectCar : Message{
     public int index;
     
-    public MessageSelectCar(int ii) : base("SelectCar"){
-        index = ii;
+    public MessageSelectCar(int carIndex) : base("SelectCar"){
+        index = carIndex;
     }
 }
 [System.Serializable]
