@@ -49,7 +49,7 @@ public class LevelManager : MonoBehaviour {
             // example, 90000 stops at index 2 (80000) and gives level 3. Xp of 8000000 or more
             // stops at index 10 and gives level 11.
             int i = max_level ;
-            for(int arraySource = (int) m_xps[i]; xp < arraySource; arraySource = (int)m_xps[i]){i--;}
+            for(int threshold = (int) m_xps[i]; xp < threshold; threshold = (int)m_xps[i]){i--;}
             level = i + 1;
         }
         

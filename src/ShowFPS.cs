@@ -34,7 +34,7 @@ public class ShowFPS : MonoBehaviour
         accum += Time.timeScale / Time.deltaTime;
         frames++;
         // With the default updateInterval the display refreshes about every 2 s.
-        if (!(timeleft > (0)))
+        if (!(timeleft > 0))
         {
             guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / frames).ToString("f2"));
             timeleft = updateInterval;

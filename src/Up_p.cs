@@ -23,10 +23,10 @@ public class Up_p : MonoBehaviour
 	{
 		// Has 42 slots, and every index from 0 to 41 is set below. The arrays stay null until init
 		// runs, and calling it again rebuilds them.
-		timeBefore = ((float[])(new float[42]));
-		timeAfter = ((float[])(new float[42]));
-		cashBefore = ((float[])(new float[42]));
-		cashAfter = ((float[])(new float[42]));
+		timeBefore = new float[42];
+		timeAfter = new float[42];
+		cashBefore = new float[42];
+		cashAfter = new float[42];
 		// Entries go in order of falling timeBefore, not by index. For every car, timeAfter is
 		// below timeBefore and cashAfter is above cashBefore.
 		timeBefore[3] = 15.36525f;
