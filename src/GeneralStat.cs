@@ -47,32 +47,32 @@ public class GeneralStat
     {
         // The default best times of 1000.0 act as an unbeaten value, so that any real time is
         // lower.
-        string brandJsonStr  = PlayerPrefs.GetString("gstat" , "{ \"win\": 0, \"tg\":0,\"b4\":1000.0,\"b2\":1000.0,\"cash\":0,\"coins\":0,\"ps\":0,\"mi\":0,\"up\":0,\"bd\":0 }");
+        string statJsonStr  = PlayerPrefs.GetString("gstat" , "{ \"win\": 0, \"tg\":0,\"b4\":1000.0,\"b2\":1000.0,\"cash\":0,\"coins\":0,\"ps\":0,\"mi\":0,\"up\":0,\"bd\":0 }");
         
-        Boo.Lang.Builtins.print("..................................." + brandJsonStr );
+        Boo.Lang.Builtins.print("..................................." + statJsonStr );
     
         // Any key missing from the saved JSON reads as null, and Convert turns null into 0.
-        Hashtable brandJson = (Hashtable)MiniJSON.jsonDecode(brandJsonStr);
+        Hashtable statJson = (Hashtable)MiniJSON.jsonDecode(statJsonStr);
    
-            win = Convert.ToInt32(brandJson["win"]);
+            win = Convert.ToInt32(statJson["win"]);
 
-            totalgames = Convert.ToInt32(brandJson["tg"]);
+            totalgames = Convert.ToInt32(statJson["tg"]);
 
-            best4time = Convert.ToSingle(brandJson["b4"]);
+            best4time = Convert.ToSingle(statJson["b4"]);
 
-            best2time = Convert.ToSingle(brandJson["b2"]);
+            best2time = Convert.ToSingle(statJson["b2"]);
 
-            totalcashearned = Convert.ToInt32(brandJson["cash"]);
+            totalcashearned = Convert.ToInt32(statJson["cash"]);
 
-            totalcoinsearned = Convert.ToInt32(brandJson["coins"]);
+            totalcoinsearned = Convert.ToInt32(statJson["coins"]);
 
-            totalperfectshift = Convert.ToInt32(brandJson["ps"]);
+            totalperfectshift = Convert.ToInt32(statJson["ps"]);
 
-            totalmiles = Convert.ToInt32(brandJson["mi"]);
+            totalmiles = Convert.ToInt32(statJson["mi"]);
 
-            upgradeinstalled = Convert.ToInt32(brandJson["up"]);
+            upgradeinstalled = Convert.ToInt32(statJson["up"]);
 
-            bossdefeated = Convert.ToInt32(brandJson["bd"]);
+            bossdefeated = Convert.ToInt32(statJson["bd"]);
        
     }
 
